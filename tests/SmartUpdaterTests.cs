@@ -1,0 +1,6 @@
+using Xunit;
+public class SmartUpdaterTests
+{
+    [Fact]
+    public void Placeholder() { Assert.True(true); }
+}
