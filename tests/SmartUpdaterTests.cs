@@ -1,6 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class SmartUpdaterTests
 {
+    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    static void SetField(object o, string name, object v) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, v);
+
+    /// <summary>Serves the given files from a loopback HttpListener until disposed; records the paths asked.</summary>
+    public sealed class LoopbackServer : IDisposable
+    {
+        readonly HttpListener listener = new HttpListener();
+        public readonly List<string> Requests = new List<string>();
+        public readonly string Url;
+        public LoopbackServer(Dictionary<string, string> files)
+        {
+            int port = new Random().Next(20000, 40000);
+            Url = "http://127.0.0.1:" + port + "/";
+            listener.Prefixes.Add(Url);
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var ctx = listener.GetContext();
+                        string path = ctx.Request.Url.AbsolutePath.TrimStart('/');
+                        lock (Requests) Requests.Add(path);
+                        string body;
+                        if (files.TryGetValue(path, out body))
+                        {
+                            byte[] data = Encoding.UTF8.GetBytes(body);
+                            ctx.Response.ContentLength64 = data.Length;
+                            ctx.Response.OutputStream.Write(data, 0, data.Length);
+                        }
+                        else ctx.Response.StatusCode = 404;
+                        ctx.Response.Close();
+                    }
+                }
+                catch { }
+            }) { IsBackground = true }.Start();
+        }
+        public void Dispose() { listener.Close(); }
+    }
+
+    public static void PumpUntil(Func<bool> done, int seconds)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+    }
+
+    /// <summary>A program folder with a copy of a versioned exe, and the updater's ini pointing at the server.</summary>
+    static SmartUpdater.MainForm Updater(string url, out string programDir, bool showLatest)
+    {
+        programDir = Path.Combine(Path.GetTempPath(), "su_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(programDir);
+        string program = Path.Combine(programDir, "Prog.exe");
+        File.Copy(typeof(SmartUpdater.MainForm).Assembly.Location, program);   // version 1.2.5.0
+        string ini = Path.Combine(programDir, "SmartUpdater.ini");
+        File.WriteAllText(ini, "[Server]\r\nServer1=" + url + "\r\n");
+        var form = new SmartUpdater.MainForm(program, showLatest, true);
+        SetField(form, "INFOFILE", ini);
+        return form;
+    }
+
     [Fact]
-    public void Placeholder() { Assert.True(true); }
+    public void NoArgumentShowsTheUsageDialog()
+    {
+        string seen = null;
+        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            Form help = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is SmartUpdater.helper);
+            if (help == null) return;
+            seen = string.Join("\n", help.Controls.Cast<Control>().Select(c => c.Text));
+            help.Close();
+        };
+        timer.Start();
+        var form = new SmartUpdater.MainForm(null, false, false);
+        form.Show();
+        timer.Stop();
+        form.Dispose();
+        Assert.Contains("SmartUpdater.exe PROGRAM.exe", seen);
+    }
+
+    [Fact]
+    public void Type2UpdateCopiesTheFilesIntoTheProgramFolder()
+    {
+        var files = new Dictionary<string, string>
+        {
+            ["UpdateInfo.ini"] = "[AppInfo]\r\nVersion=1.3.0.0\r\nChanges=Fix<br>More\r\nNumFiles=2\r\nUpdateType=2\r\n[Files]\r\n0=new.txt\r\n1=sub\\data.txt\r\n",
+            ["new.txt"] = "new file",
+            ["sub/data.txt"] = "data file",
+        };
+        using (var server = new LoopbackServer(files))
+        {
+            string dir;
+            var form = Updater(server.Url, out dir, false);
+            form.Show();
+            Button restart = Field<Button>(form, "button_restart");
+            PumpUntil(() => restart.Enabled, 30);
+            Assert.Equal("UPDATE NOW", restart.Text);
+            Assert.Equal("new file", File.ReadAllText(Path.Combine(dir, "new.txt")));
+            Assert.Equal("data file", File.ReadAllText(Path.Combine(dir, "sub", "data.txt")));
+            Assert.Contains("Fix\nMore", Field<RichTextBox>(form, "richTextBox_change").Text);
+            form.Dispose();
+        }
+    }
+
+    [Fact]
+    public void NoNewerVersionDownloadsNothing()
+    {
+        var files = new Dictionary<string, string>
+        {
+            ["UpdateInfo.ini"] = "[AppInfo]\r\nVersion=1.2.5.0\r\nNumFiles=1\r\nUpdateType=2\r\n[Files]\r\n0=new.txt\r\n",
+            ["new.txt"] = "new file",
+        };
+        using (var server = new LoopbackServer(files))
+        {
+            string dir, message = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Smart Updater");
+                if (box == null) return;
+                message = string.Join("\n", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));   // mono's MessageBox paints its text
+                box.Close();
+            };
+            timer.Start();
+            var form = Updater(server.Url, out dir, true);
+            form.Show();
+            PumpUntil(() => message != null, 30);
+            timer.Stop();
+            Assert.Contains("lastest version", message);
+            Assert.Equal(new[] { "UpdateInfo.ini" }, server.Requests.ToArray());
+            Assert.False(File.Exists(Path.Combine(dir, "new.txt")));
+            form.Dispose();
+        }
+    }
+
+    [Fact]
+    public void CheckVersionComparesPartByPart()
+    {
+        var form = new SmartUpdater.MainForm("x.exe", false, false);
+        MethodInfo check = form.GetType().GetMethod("CheckVersion", BindingFlags.NonPublic | BindingFlags.Instance);
+        Func<string, string, bool> newer = (cur, srv) =>
+        {
+            SetField(form, "strCurVersion", cur.Split('.'));
+            SetField(form, "strNewVersion", srv.Split('.'));
+            return (bool)check.Invoke(form, null);
+        };
+        Assert.True(newer("1.2.5.0", "1.2.5.1"));
+        Assert.True(newer("1.2.5.9", "1.3.0.0"));
+        Assert.False(newer("1.2.5.0", "1.2.5.0"));
+        Assert.False(newer("2.0.0.0", "1.9.9.9"));
+        form.Dispose();
+    }
+
+    [Fact]
+    public void IniParserGivesNullForMissingSectionOrKey()
+    {
+        var ini = new IniParser(new MemoryStream(Encoding.UTF8.GetBytes("; comment\r\n[AppInfo]\r\nVersion = 1.2.3.4\r\n[Files]\r\n0=a\\b.dll\r\n")));
+        Assert.Equal("1.2.3.4", ini.GetSetting("AppInfo", "Version"));
+        Assert.Equal("a\\b.dll", ini.GetSetting("Files", "0"));
+        Assert.Null(ini.GetSetting("AppInfo", "Changes"));
+        Assert.Null(ini.GetSetting("Server", "Server1"));
+    }
 }

@@ -74,6 +74,33 @@ namespace SmartUpdater
             return true;
         }
 
+        /// <summary>
+        /// Reads the update servers ([Server] Server1, Server2) from the updater's ini file and the program's
+        /// current version, then asks the first server for its UpdateInfo.ini; false when there is nothing to ask.
+        /// </summary>
+        private bool CheckServer(string infoFile)
+        {
+            if (!File.Exists(infoFile) || !File.Exists(strMainArg))
+                return false;
+
+            IniParser ini = new IniParser(infoFile);
+            for (int i = 0; i < strServer.Length; i++)
+            {
+                strServer[i] = ini.GetSetting("Server", "Server" + (i + 1));
+                if (!string.IsNullOrEmpty(strServer[i]))
+                    theUpgradFileInfoUrlList.Enqueue(new Uri(strServer[i].TrimEnd('/') + "/UpdateInfo.ini"));
+            }
+            if (theUpgradFileInfoUrlList.Count == 0)
+                return false;
+
+            strCurVersion = FileVersionInfo.GetVersionInfo(strMainArg).FileVersion.Split('.');
+            theUpgradFileInfoUrl = theUpgradFileInfoUrlList.Peek();
+            UpdateServerConnector = new WebClient();
+            UpdateServerConnector.OpenReadCompleted += new OpenReadCompletedEventHandler(UpdateServerConnector_OpenReadCompleted);
+            UpdateServerConnector.OpenReadAsync(theUpgradFileInfoUrl);
+            return true;
+        }
+
         private void UpdateServerConnector_OpenReadCompleted(object sender, OpenReadCompletedEventArgs e)
         {
             try
@@ -154,7 +181,7 @@ namespace SmartUpdater
                 else if (iType == 2)
                 {
                     // 관리자 권한 획득 행위
-                    if (!(IsAdministrator() && (Application.StartupPath+@"\" == Path.GetTempPath()))) // 이미 업데이터가 임시 폴더에서 실행중이라면 면제
+                    if (!NoConfirmMsg && !(IsAdministrator() && (Application.StartupPath+@"\" == Path.GetTempPath()))) // 이미 업데이터가 임시 폴더에서 실행중이거나 재실행(update)된 경우 면제
                     {
                         try
                         {
