@@ -1,12 +1,10 @@
 using System;
 using System.Text.RegularExpressions;
 
-class ExtendedMathClass : IDisposable
-{
-    public void Dispose()
-    {
-    }
+namespace IntegratedMonitor;
 
+static class ExtendedMathClass
+{
     public static bool isDigit(string orgStr)
     {
         if (orgStr == null) return false;
@@ -54,7 +52,7 @@ class ExtendedMathClass : IDisposable
             return defaultValue;
     }
 
-    public static string temperatureCtoF(string C)
+    public static string temperatureCtoF(this string C)
     {
         double c;
         c = double.Parse(C);
@@ -71,7 +69,7 @@ class ExtendedMathClass : IDisposable
         return sign + f.ToString("0");
     }
 
-    public static double getTotalSec(string HH_mm_ss)
+    public static double getTotalSec(this string HH_mm_ss)
     {
         // The separator is taken from the third-last character, so the seconds part must be
         // exactly two characters, e.g. "01:02:03" gives ':' and 3723 seconds.
@@ -88,7 +86,7 @@ class ExtendedMathClass : IDisposable
         return total;
     }
 
-    public static string getTotalTime(double seconds)
+    public static string getTotalTime(this double seconds)
     {
         // The sign is dropped, so a negative difference formats the same as a positive one.
         if (seconds < 0)

@@ -1899,7 +1899,7 @@ namespace IntegratedMonitor
                 }
                 if (msg == null)
                 {
-                    if (McsDev.lastOpMode == IntegRecvForUsb.McsDevice.Mode.RESTORATION)
+                    if (McsDev.lastOpMode == IntegRecvForUsb.McsDevice.Mode.RESTORE)
                     { msgBox.ShowMsgBox("Restoration has been terminated", true); }
                     if (McsDev.lastOpMode == IntegRecvForUsb.McsDevice.Mode.DISCHARGE)
                     { msgBox.ShowMsgBox("Discharge has been terminated", true); }
