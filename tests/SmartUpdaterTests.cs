@@ -1,3 +1,4 @@
+extern alias SU;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -61,15 +62,15 @@ public class SmartUpdaterTests
     }
 
     /// <summary>A program folder with a copy of a versioned exe, and the updater's ini pointing at the server.</summary>
-    static SmartUpdater.MainForm Updater(string url, out string programDir, bool showLatest)
+    static SU::SmartUpdater.MainForm Updater(string url, out string programDir, bool showLatest)
     {
         programDir = Path.Combine(Path.GetTempPath(), "su_" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(programDir);
         string program = Path.Combine(programDir, "Prog.exe");
-        File.Copy(typeof(SmartUpdater.MainForm).Assembly.Location, program);   // version 1.2.5.0
+        File.Copy(typeof(SU::SmartUpdater.MainForm).Assembly.Location, program);   // version 1.2.5.0
         string ini = Path.Combine(programDir, "SmartUpdater.ini");
         File.WriteAllText(ini, "[Server]\r\nServer1=" + url + "\r\n");
-        var form = new SmartUpdater.MainForm(program, showLatest, true);
+        var form = new SU::SmartUpdater.MainForm(program, showLatest, true);
         SetField(form, "INFOFILE", ini);
         return form;
     }
@@ -81,13 +82,13 @@ public class SmartUpdaterTests
         var timer = new System.Windows.Forms.Timer { Interval = 200 };
         timer.Tick += (s, e) =>
         {
-            Form help = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is SmartUpdater.helper);
+            Form help = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is SU::SmartUpdater.helper);
             if (help == null) return;
             seen = string.Join("\n", help.Controls.Cast<Control>().Select(c => c.Text));
             help.Close();
         };
         timer.Start();
-        var form = new SmartUpdater.MainForm(null, false, false);
+        var form = new SU::SmartUpdater.MainForm(null, false, false);
         form.Show();
         timer.Stop();
         form.Dispose();
@@ -153,7 +154,7 @@ public class SmartUpdaterTests
     [Fact]
     public void CheckVersionComparesPartByPart()
     {
-        var form = new SmartUpdater.MainForm("x.exe", false, false);
+        var form = new SU::SmartUpdater.MainForm("x.exe", false, false);
         MethodInfo check = form.GetType().GetMethod("CheckVersion", BindingFlags.NonPublic | BindingFlags.Instance);
         Func<string, string, bool> newer = (cur, srv) =>
         {
@@ -171,7 +172,7 @@ public class SmartUpdaterTests
     [Fact]
     public void IniParserGivesNullForMissingSectionOrKey()
     {
-        var ini = new IniParser(new MemoryStream(Encoding.UTF8.GetBytes("; comment\r\n[AppInfo]\r\nVersion = 1.2.3.4\r\n[Files]\r\n0=a\\b.dll\r\n")));
+        var ini = new SU::IniParser(new MemoryStream(Encoding.UTF8.GetBytes("; comment\r\n[AppInfo]\r\nVersion = 1.2.3.4\r\n[Files]\r\n0=a\\b.dll\r\n")));
         Assert.Equal("1.2.3.4", ini.GetSetting("AppInfo", "Version"));
         Assert.Equal("a\\b.dll", ini.GetSetting("Files", "0"));
         Assert.Null(ini.GetSetting("AppInfo", "Changes"));
