@@ -10,57 +10,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class SmartUpdaterTests
 {
-    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-    static void SetField(object o, string name, object v) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, v);
-
-    /// <summary>Serves the given files from a loopback HttpListener until disposed; records the paths asked.</summary>
-    public sealed class LoopbackServer : IDisposable
-    {
-        readonly HttpListener listener = new HttpListener();
-        public readonly List<string> Requests = new List<string>();
-        public readonly string Url;
-        public LoopbackServer(Dictionary<string, string> files)
-        {
-            int port = new Random().Next(20000, 40000);
-            Url = "http://127.0.0.1:" + port + "/";
-            listener.Prefixes.Add(Url);
-            listener.Start();
-            new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        var ctx = listener.GetContext();
-                        string path = ctx.Request.Url.AbsolutePath.TrimStart('/');
-                        lock (Requests) Requests.Add(path);
-                        string body;
-                        if (files.TryGetValue(path, out body))
-                        {
-                            byte[] data = Encoding.UTF8.GetBytes(body);
-                            ctx.Response.ContentLength64 = data.Length;
-                            ctx.Response.OutputStream.Write(data, 0, data.Length);
-                        }
-                        else ctx.Response.StatusCode = 404;
-                        ctx.Response.Close();
-                    }
-                }
-                catch { }
-            }) { IsBackground = true }.Start();
-        }
-        public void Dispose() { listener.Close(); }
-    }
-
-    public static void PumpUntil(Func<bool> done, int seconds)
-    {
-        DateTime end = DateTime.Now.AddSeconds(seconds);
-        while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
-    }
-
     /// <summary>A program folder with a copy of a versioned exe, and the updater's ini pointing at the server.</summary>
     static SU::SmartUpdater.MainForm Updater(string url, out string programDir, bool showLatest)
     {
@@ -71,7 +22,7 @@ public class SmartUpdaterTests
         string ini = Path.Combine(programDir, "SmartUpdater.ini");
         File.WriteAllText(ini, "[Server]\r\nServer1=" + url + "\r\n");
         var form = new SU::SmartUpdater.MainForm(program, showLatest, true);
-        SetField(form, "INFOFILE", ini);
+        TestKit.SetField(form, "INFOFILE", ini);
         return form;
     }
 
@@ -104,17 +55,17 @@ public class SmartUpdaterTests
             ["new.txt"] = "new file",
             ["sub/data.txt"] = "data file",
         };
-        using (var server = new LoopbackServer(files))
+        using (var server = new TestKit.LoopbackServer(files))
         {
             string dir;
             var form = Updater(server.Url, out dir, false);
             form.Show();
-            Button restart = Field<Button>(form, "button_restart");
-            PumpUntil(() => restart.Enabled, 30);
+            Button restart = TestKit.Field<Button>(form, "button_restart");
+            TestKit.PumpUntil(() => restart.Enabled, 30);
             Assert.Equal("UPDATE NOW", restart.Text);
             Assert.Equal("new file", File.ReadAllText(Path.Combine(dir, "new.txt")));
             Assert.Equal("data file", File.ReadAllText(Path.Combine(dir, "sub", "data.txt")));
-            Assert.Contains("Fix\nMore", Field<RichTextBox>(form, "richTextBox_change").Text);
+            Assert.Contains("Fix\nMore", TestKit.Field<RichTextBox>(form, "richTextBox_change").Text);
             form.Dispose();
         }
     }
@@ -127,7 +78,7 @@ public class SmartUpdaterTests
             ["UpdateInfo.ini"] = "[AppInfo]\r\nVersion=1.2.5.0\r\nNumFiles=1\r\nUpdateType=2\r\n[Files]\r\n0=new.txt\r\n",
             ["new.txt"] = "new file",
         };
-        using (var server = new LoopbackServer(files))
+        using (var server = new TestKit.LoopbackServer(files))
         {
             string dir, message = null;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -142,7 +93,7 @@ public class SmartUpdaterTests
             timer.Start();
             var form = Updater(server.Url, out dir, true);
             form.Show();
-            PumpUntil(() => message != null, 30);
+            TestKit.PumpUntil(() => message != null, 30);
             timer.Stop();
             Assert.Contains("lastest version", message);
             Assert.Equal(new[] { "UpdateInfo.ini" }, server.Requests.ToArray());
@@ -158,8 +109,8 @@ public class SmartUpdaterTests
         MethodInfo check = form.GetType().GetMethod("CheckVersion", BindingFlags.NonPublic | BindingFlags.Instance);
         Func<string, string, bool> newer = (cur, srv) =>
         {
-            SetField(form, "strCurVersion", cur.Split('.'));
-            SetField(form, "strNewVersion", srv.Split('.'));
+            TestKit.SetField(form, "strCurVersion", cur.Split('.'));
+            TestKit.SetField(form, "strNewVersion", srv.Split('.'));
             return (bool)check.Invoke(form, null);
         };
         Assert.True(newer("1.2.5.0", "1.2.5.1"));
