@@ -13,8 +13,9 @@ namespace IntegratedMonitor
     /// </summary>
     public partial class MainForm : Form
     {
-        // Mono starts a managed .exe itself, so the same start works here and on Windows.
-        static readonly string programPath = typeof(MainForm).Assembly.Location;
+        // This program's file where it was loaded from (CodeBase, also when shadow-copied). Mono
+        // starts a managed .exe itself, so the same start works here and on Windows.
+        static readonly string programPath = new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath;
 
         public MainForm()
         {
