@@ -43,8 +43,8 @@ namespace IntegratedMonitor
             else
             {
                 // The logo is extracted from the embedded resource once and reused on later
-                // openings. The folder at tempPath must already exist, because FileStream does not
-                // create it.
+                // openings.
+                Directory.CreateDirectory(tempPath);
                 if (!File.Exists(tempPath + "\\compLogo.png")) //If there is no file, then create a new one.
                 {
                     Stream input = Assembly.GetExecutingAssembly().GetManifestResourceStream("IntegratedMonitor.Resources.compLogo.png");
@@ -167,6 +167,7 @@ namespace IntegratedMonitor
             }
             else
             {
+                Directory.CreateDirectory(tempPath);
                 if (!File.Exists(tempPath + "\\compLogo.png")) //If there is no file, then create a new one.
                 {
                     Stream input = Assembly.GetExecutingAssembly().GetManifestResourceStream("IntegratedMonitor.Resources.compLogo.png");
@@ -276,6 +277,7 @@ namespace IntegratedMonitor
             }
             else
             {
+                Directory.CreateDirectory(tempPath);
                 if (!File.Exists(tempPath + "\\compLogo.png")) //If there is no file, then create a new one.
                 {
                     Stream input = Assembly.GetExecutingAssembly().GetManifestResourceStream("IntegratedMonitor.Resources.compLogo.png");
