@@ -49,7 +49,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             base.InsertItem(index, item);
             chart?.Redraw();
         }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); chart?.Redraw(); }
     }
 
     public class ChartAreaCollection : ChartNamedElementCollection<ChartArea>

@@ -15,6 +15,8 @@ namespace UsbLibrary
         public const int VendorId = 0x451, ProductId = 0x51;
         public const string SerialNumber = "IR-SIM-0001";
         public const string DevicePath = "standin-hid#vid_0451#pid_0051#" + SerialNumber;
+        /// <summary>BMS cells connected to the simulated BMS (numbers 1..CellsOnLine); a scan for more finds only these.</summary>
+        public static int CellsOnLine = 100;
         private static readonly List<StandInReceiver> plugged = new List<StandInReceiver>();
         private static readonly CultureInfo us = CultureInfo.InvariantCulture;
 
@@ -180,8 +182,10 @@ namespace UsbLibrary
                         case "PH": Reply(head, "SH," + bmsCh); break;
                         case "PE": scanning = false; Reply(head, "SE,1"); break;
                         case "PI":
-                            cells = Math.Max(0, int.Parse(p[1]));
-                            Reply(head, "SA," + p[1] + string.Concat(Enumerable.Range(1, cells).Select(c => "," + c)));
+                            // All asked cells answer: SA with the count and the cell numbers; fewer: SA,00 and the ones found.
+                            int asked = Math.Max(0, int.Parse(p[1])), found = Math.Min(asked, CellsOnLine);
+                            cells = found == asked ? asked : 0;
+                            Reply(head, "SA," + (cells > 0 ? p[1] : "00") + string.Concat(Enumerable.Range(1, found).Select(c => "," + c)));
                             break;
                         case "PC": scanning = cells > 0; Reply(head, "SC," + (scanning ? 1 : 0)); break;
                         case "PT": scanning = false; break;
