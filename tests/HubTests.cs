@@ -93,6 +93,31 @@ public class HubTests
     }
 
     [Fact]
+    public void SecondHubStartSaysAlreadyRunning()
+    {
+        FieldInfo held = typeof(MainForm).Assembly.GetType("IntegratedMonitor.Program").GetField("mainInstanceLock", Any);
+        ((IDisposable)held.GetValue(null))?.Dispose();
+        held.SetValue(null, null);
+        Process first = Process.Start(new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath);
+        try
+        {
+            // Wait until the first hub holds its lock.
+            Func<bool> locked = () =>
+            {
+                using (var file = new FileStream(Path.Combine(MainForm.SetupDir, "MainInstance.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                    try { file.Lock(0, 1); file.Unlock(0, 1); return false; } catch (IOException) { return true; }
+            };
+            TestKit.PumpUntil(locked, 30);
+            Assert.Equal(new[] { "MessageBoxForm:Already, running..." }, runMain());
+        }
+        finally
+        {
+            first.Kill();
+            first.WaitForExit();
+        }
+    }
+
+    [Fact]
     public void ChangesShowTheReleaseNotesAsText()
     {
         using (var notice = new Notice())

@@ -85,12 +85,33 @@ namespace IntegratedMonitor
             Win32.AllowMonitorPowerdown();
         }
 
+        private static System.IO.FileStream mainInstanceLock;
+
+        private static bool lockMainInstance()
+        {
+            if (mainInstanceLock != null)
+                return true;
+            var file = new System.IO.FileStream(System.IO.Path.Combine(MainForm.SetupDir, "MainInstance.lock"), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+            try
+            {
+                file.Lock(0, 1);
+                mainInstanceLock = file;
+                return true;
+            }
+            catch (System.IO.IOException)
+            {
+                file.Dispose();
+                return false;
+            }
+        }
+
         private static bool checkOnlyOneApp()
         {
             // Counts every process with this name, including the current one, so fewer than two
-            // means no other copy is running.
+            // means no other copy is running. Under mono every program's process is named "mono",
+            // so the main instance also holds a lock on a file in its setup folder.
             System.Diagnostics.Process[] processNames = System.Diagnostics.Process.GetProcessesByName("IntegratedMonitor");
-            if (processNames.Length < 2)
+            if (processNames.Length < 2 && lockMainInstance())
             {
                 return true;
             }
