@@ -103,6 +103,30 @@ public class SmartUpdaterTests
     }
 
     [Fact]
+    public void RunningProgramIsFoundAndKilledBeforeTheUpdate()
+    {
+        // A copy of the updater beside its libraries, shown as its usage dialog until killed.
+        string bin = Path.GetDirectoryName(new Uri(typeof(SU::SmartUpdater.MainForm).Assembly.CodeBase).LocalPath), prog = Path.Combine(bin, "Prog.exe");
+        File.Copy(Path.Combine(bin, "SmartUpdater.exe"), prog, true);
+        File.Copy(Path.Combine(bin, "SmartUpdater.exe.config"), prog + ".config", true);
+        var form = new SU::SmartUpdater.MainForm(prog, false, false);
+        var program = System.Diagnostics.Process.Start(prog);
+        try
+        {
+            Assert.False(program.WaitForExit(3000));
+            Assert.True((bool)TestKit.Call(form, "isRunningProcess", "Prog"));
+            TestKit.Call(form, "killps", "Prog");
+            Assert.True(program.HasExited);
+            Assert.False((bool)TestKit.Call(form, "isRunningProcess", "Prog"));
+        }
+        finally
+        {
+            if (!program.HasExited) program.Kill();
+            form.Dispose();
+        }
+    }
+
+    [Fact]
     public void CheckVersionComparesPartByPart()
     {
         var form = new SU::SmartUpdater.MainForm("x.exe", false, false);

@@ -385,10 +385,34 @@ namespace SmartUpdater
             }
         }
         #endregion 
+        /// <summary>
+        /// The processes of a program by its name. Under mono every program's process is named "mono",
+        /// so there the program is also found as the first .exe of a process's command line.
+        /// </summary>
+        private static Process[] processesByName(string processName)
+        {
+            List<Process> processes = new List<Process>(Process.GetProcessesByName(processName));
+            if (!Directory.Exists("/proc"))
+                return processes.ToArray();
+            foreach (Process process in Process.GetProcesses())
+            {
+                try
+                {
+                    string exe = Array.Find(File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0'), a => a.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
+                    if (exe != null && Path.GetFileNameWithoutExtension(exe) == processName && !processes.Exists(p => p.Id == process.Id))
+                        processes.Add(process);
+                }
+                catch (IOException)
+                {
+                }
+            }
+            return processes.ToArray();
+        }
+
         private void killps(string processName)
         {
 
-            Process[] processes = Process.GetProcessesByName(processName);
+            Process[] processes = processesByName(processName);
             Process procMe = Process.GetCurrentProcess();
 
             foreach (Process process in processes)
@@ -403,7 +427,7 @@ namespace SmartUpdater
 
         private bool isRunningProcess(string processName)
         {
-            Process[] processes = Process.GetProcessesByName(processName);
+            Process[] processes = processesByName(processName);
             Process procMe = Process.GetCurrentProcess();
 
             foreach (Process process in processes)
