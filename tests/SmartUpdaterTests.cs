@@ -71,6 +71,32 @@ public class SmartUpdaterTests
     }
 
     [Fact]
+    public void Type2UpdateStopsAtAFileThatFailsToDownload()
+    {
+        var files = new Dictionary<string, string>
+        {
+            ["UpdateInfo.ini"] = "[AppInfo]\r\nVersion=1.3.0.0\r\nNumFiles=2\r\nUpdateType=2\r\n[Files]\r\n0=gone.txt\r\n1=new.txt\r\n",
+            ["new.txt"] = "new file",
+        };
+        using (var server = new TestKit.LoopbackServer(files))
+        {
+            string dir;
+            var seen = new List<string>();
+            var boxes = TestKit.Boxes(seen);
+            var form = Updater(server.Url, out dir, false);
+            form.Show();
+            TestKit.PumpUntil(() => seen.Count > 0, 30);
+            TestKit.PumpUntil(() => false, 1);
+            boxes.Stop();
+            Assert.StartsWith("Download failed", seen.Single());
+            Assert.NotEqual("UPDATE NOW", TestKit.Field<Button>(form, "button_restart").Text);
+            Assert.False(File.Exists(Path.Combine(dir, "gone.txt")));
+            Assert.DoesNotContain("new.txt", server.Requests);
+            form.Dispose();
+        }
+    }
+
+    [Fact]
     public void NoNewerVersionDownloadsNothing()
     {
         var files = new Dictionary<string, string>

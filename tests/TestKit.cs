@@ -61,6 +61,22 @@ public static class TestKit
         while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
     }
 
+    /// <summary>Closes every message box as it appears and keeps its text.</summary>
+    public static System.Windows.Forms.Timer Boxes(List<string> seen)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToArray())
+            {
+                seen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                box.Close();
+            }
+        };
+        timer.Start();
+        return timer;
+    }
+
     public static object Call(object o, string name, params object[] args) =>
         o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
 

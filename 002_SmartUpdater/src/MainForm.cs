@@ -66,6 +66,7 @@ namespace SmartUpdater
             try
             {
                 WebResponse webResponse = webRequest.GetResponse();
+                webResponse.Close();
             }
             catch
             {
@@ -199,6 +200,10 @@ namespace SmartUpdater
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message.ToString());
+                            // Declined: the program stopped above starts again, and the updater ends.
+                            if (File.Exists(strMainArg) && !isRunningProcess(strProgramFile))
+                                Process.Start(strMainArg);
+                            Application.Exit();
                         }
 
                         return;
@@ -257,6 +262,14 @@ namespace SmartUpdater
         private void DownloadProgressCompleted(object sender, AsyncCompletedEventArgs e)
         {
             string src, file_name, folder, file_path;
+
+            // A file that did not come down whole is neither copied nor installed.
+            if (e.Error != null || e.Cancelled)
+            {
+                MessageBox.Show("Download failed\n\n" + DownloadFileList[nowFileIndex] + "\n\n" + (e.Error != null ? e.Error.Message : "Cancelled"));
+                Application.Exit();
+                return;
+            }
 
             if (iType == 2)
             {
