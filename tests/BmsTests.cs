@@ -28,30 +28,15 @@ public class BmsTests
         return dir;
     }
 
-    /// <summary>Closes every message box as it appears and keeps its text.</summary>
-    static Timer Boxes(List<string> seen)
-    {
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                seen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                box.Close();
-            }
-        };
-        timer.Start();
-        return timer;
-    }
-
     /// <summary>A Rawdata3 log as saveBmsLog writes it: "full/alarm/id/ch" and the cell numbers, then a row every 3 minutes.</summary>
-    static string Log(string dir, int cells, int rows, bool memo)
+    static string Log(string dir, int cells, int rows, bool memo, int blankRow = -1)
     {
         var t = new DataTable("Rawdata3");
         for (int c = 0; c <= cells; c++) t.Columns.Add("F" + c);
         t.Rows.Add(new[] { "2.10/1.80/7/0" }.Concat(Enumerable.Range(1, cells).Select(c => c.ToString())).ToArray());
         for (int r = 0; r < rows; r++)
             t.Rows.Add(new[] { (r / 20).ToString("00") + ":" + (r * 3 % 60).ToString("00") }.Concat(Enumerable.Range(1, cells).Select(c => (2.10 - 0.01 * r * (c % 4)).ToString("0.00"))).ToArray());
+        if (blankRow >= 0) t.Rows[blankRow + 1][4] = t.Rows[blankRow + 1][29] = "";   // cells 4 and 29 not read
         var info = new DataTable("Info1");
         info.Columns.Add("A"); info.Columns.Add("B");
         info.Rows.Add("1", "first memo");
@@ -231,7 +216,7 @@ public class BmsTests
         w.Close();
 
         var seen = new List<string>();
-        Timer boxes = Boxes(seen);
+        Timer boxes = TestKit.Boxes(seen);
         var other = new DataTable("Sheet1");
         other.Columns.Add("A");
         other.Rows.Add("x");
@@ -240,9 +225,18 @@ public class BmsTests
         w = new WinFrame(path, 0);
         w.Show();
         TestKit.PumpUntil(() => w.IsDisposed, 5);
+        Assert.True(w.IsDisposed);
+
+        // A legacy sheet of two rows holds no time step.
+        while (legacy.Rows.Count > 2) legacy.Rows.RemoveAt(2);
+        path = Path.Combine(dir, "short.xls");
+        new ElteRio().SaveExcelCore(new object[] { path, new[] { legacy }, true, false });
+        w = new WinFrame(path, 0);
+        w.Show();
+        TestKit.PumpUntil(() => w.IsDisposed, 5);
         boxes.Stop();
         Assert.True(w.IsDisposed);
-        Assert.Equal(new[] { "Invalid file" }, seen);
+        Assert.Equal(new[] { "Invalid file", "Empty Data" }, seen);
     }
 
     [Fact]
@@ -271,7 +265,7 @@ public class BmsTests
         Assert.Equal(new[] { "Start volt", "End volt", "Average volt", "Lowest volt" }, col.Series.Select(s => s.Name));
         Assert.Equal(new[] { 2.10, 1.99, 2.045, 1.99 }, col.Series.Select(s => Math.Round(s.Points[0].YValues[0], 3)));
         var seen = new List<string>();
-        Timer boxes = Boxes(seen);
+        Timer boxes = TestKit.Boxes(seen);
         F<ToolStripDropDownItem>(b, "toolStripButton_chart").DropDownItems[0].PerformClick();
         TestKit.PumpUntil(() => seen.Count > 0, 5);
         boxes.Stop();
@@ -283,7 +277,7 @@ public class BmsTests
     [Fact]
     public void ReportFromTheTableMakesTwoReportsPastTwentyFiveCellsAndOneFromAChart()
     {
-        WinFrame w = LogWindow(Log(TempDir(), 30, 41, true));
+        WinFrame w = LogWindow(Log(TempDir(), 30, 41, true, 5));
         BmsMonitorControl b = w.bms;
         Click(b, "toolStripButton_report");
         var info = F<P_PrintInfo>(b, "printInfo");
@@ -299,6 +293,8 @@ public class BmsTests
         // The second report starts with cells 26 to 30 and moves cells 1 to 25 behind them.
         Assert.Equal(new object[] { 2.0, 1.95, 2.1, 2.05 }, new[] { 1, 2, 3, 26 }.Select(c => tables[1].Rows[1][c]));
         Assert.Equal(tables[0].Rows[1][101], tables[1].Rows[1][101]);
+        // Cells not read stay blank in both reports.
+        Assert.Equal(new object[] { DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value }, new[] { tables[0].Rows[1][4], tables[0].Rows[1][29], tables[1].Rows[1][29], tables[1].Rows[1][4] });
         foreach (P_Report r in reports) r.Close();
 
         F<RadioButton>(b, "radioButton_line").Checked = true;

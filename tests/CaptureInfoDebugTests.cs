@@ -49,15 +49,37 @@ public class CaptureInfoDebugTests
             ["2.3/MCS_2_3.hex"] = "new firmware",
         };
         string dir = tempDir(), ini = Path.Combine(dir, "SmartUpdater.ini"), message = null;
+        const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (f.GetType().Name == "DialogForm")   // mono's FolderBrowserDialog: choose the folder, press OK
+                {
+                    var dialog = (FolderBrowserDialog)f.GetType().GetField("owner", priv).GetValue(f);
+                    dialog.SelectedPath = dir;
+                    ((Button)typeof(FolderBrowserDialog).GetField("okButton", priv).GetValue(dialog)).PerformClick();
+                }
+                else if (f.GetType().Name == "MessageBoxForm")
+                {
+                    message = string.Join("\n", f.GetType().GetFields(priv).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)));
+                    f.Close();
+                }
+            }
+        };
+        timer.Start();
         var form = new InfoForm();
         form.Show();
-        Button download = TestKit.Field<Button>(form, "btnDownload");
+        Button download = TestKit.Field<Button>(form, "btnDownload"), download2 = TestKit.Field<Button>(form, "btnDownload2");
         string url;
         using (var dead = new TestKit.LoopbackServer(files)) url = dead.Url;
         File.WriteAllText(ini, "[FWServer]\r\nServer1=" + url + "\r\n");
+        message = null;
         TestKit.Call(form, "CheckServer", ini, true);
-        TestKit.PumpUntil(() => false, 2);
-        Assert.False(download.Enabled || TestKit.Field<Button>(form, "btnDownload2").Enabled);
+        TestKit.PumpUntil(() => message != null, 10);
+        Assert.Contains("Can not connect to server.", message);
+        Assert.False(download.Enabled || download2.Enabled);
         Assert.Equal("Unknown", TestKit.Field<Label>(form, "lbFWVer").Text);
 
         using (var server = new TestKit.LoopbackServer(files))
@@ -65,37 +87,25 @@ public class CaptureInfoDebugTests
             File.WriteAllText(ini, "[FWServer]\r\nServer1=" + server.Url + "\r\n");
             TestKit.Call(form, "CheckServer", ini, true);
             TestKit.PumpUntil(() => download.Enabled, 20);
-            Assert.True(TestKit.Field<Button>(form, "btnDownload2").Enabled);
+            Assert.True(download2.Enabled);
             Assert.Equal("2.3.1.4", TestKit.Field<Label>(form, "lbFWVer").Text);
             Assert.Equal("2.0.9.1", TestKit.Field<Label>(form, "lbOldFWVer").Text);
 
-            const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (f.GetType().Name == "DialogForm")   // mono's FolderBrowserDialog: choose the folder, press OK
-                    {
-                        var dialog = (FolderBrowserDialog)f.GetType().GetField("owner", priv).GetValue(f);
-                        dialog.SelectedPath = dir;
-                        ((Button)typeof(FolderBrowserDialog).GetField("okButton", priv).GetValue(dialog)).PerformClick();
-                    }
-                    else if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        message = string.Join("\n", f.GetType().GetFields(priv).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)));
-                        f.Close();
-                    }
-                }
-            };
-            timer.Start();
+            message = null;
             download.PerformClick();
             TestKit.PumpUntil(() => message != null, 20);
-            timer.Stop();
             Assert.Contains("Download completed!", message);
             Assert.Equal("new firmware", File.ReadAllText(Path.Combine(dir, "MCS_2_3.hex")));
             Assert.Contains("2.3/MCS_2_3.hex", server.Requests);
+
+            // The older firmware is not on the server: the download fails and leaves no file.
+            message = null;
+            download2.PerformClick();
+            TestKit.PumpUntil(() => message != null, 20);
+            Assert.Contains("Download failed", message);
+            Assert.False(File.Exists(Path.Combine(dir, "MCS_2_0.hex")));
         }
+        timer.Stop();
         form.Close();
     }
 

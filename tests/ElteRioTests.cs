@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using LanroRel;
 using Xunit;
 
@@ -47,18 +48,41 @@ public class ElteRioTests
     }
 
     [Fact]
-    public void UpdateExcelCellChangesOneCell()
+    public void UpdateExcelCellChangesOneCellOfAnXlsOrXlsxFile()
     {
-        string file = NewPath(".xls");
+        foreach (string ext in new[] { ".xls", ".xlsx" })
+        {
+            string file = NewPath(ext);
+            ElteRio er = new ElteRio();
+            Assert.False(er.UpdateExcel_Cell(file, "Info1", "B2", "x"));
+            er.SaveExcelCore(new object[] { file, new[] { Table("Info1", new[] { "1", "a" }, new[] { "2", "b" }) }, true, false });
+            Assert.Equal(ext == ".xls" ? 0 : 1, er.ExcelFileType(file));
+            Assert.True(er.UpdateExcel_Cell(file, "Info1", "B2", "changed"));
+            Assert.True(er.UpdateExcel_Table(file, "Info1", "A1", Table("Info1", new[] { "0", "z" })));
+            DataTable back = er.ReadDataTable(file, false, "Info1");
+            Assert.Equal("changed", back.Rows[1][1]);
+            Assert.Equal("z", back.Rows[0][1]);
+            Assert.Equal("2", back.Rows[1][0]);
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void AppendedCsvRowsLeaveTheTableOnlyOnceWritten()
+    {
         ElteRio er = new ElteRio();
-        Assert.False(er.UpdateExcel_Cell(file, "Info1", "B2", "x"));
-        er.SaveExcelCore(new object[] { file, new[] { Table("Info1", new[] { "1", "a" }, new[] { "2", "b" }) }, true, false });
-        Assert.True(er.UpdateExcel_Cell(file, "Info1", "B2", "changed"));
-        DataTable back = er.ReadDataTable(file, false, "Info1");
-        Assert.Equal("changed", back.Rows[1][1]);
-        Assert.Equal("a", back.Rows[0][1]);
-        Assert.Equal("2", back.Rows[1][0]);
-        File.Delete(file);
+        DataTable t = Table("log", new[] { "1", "a" }, new[] { "2", "b" });
+        string dir = NewPath(""), csv = Path.Combine(dir, "log.csv");
+        er.SaveCsv_append(t, csv);   // no such folder: the rows stay for the next append
+        System.Threading.Thread.Sleep(300);
+        Assert.Equal(2, t.Rows.Count);
+        Directory.CreateDirectory(dir);
+        er.SaveCsv_append(t, csv);
+        t.Rows.Add("3", "c");
+        System.Threading.Thread.Sleep(300);
+        Assert.Equal("1,a" + Environment.NewLine + "2,b" + Environment.NewLine, File.ReadAllText(csv));
+        Assert.Equal("3", t.Rows.Cast<DataRow>().Single()[0]);
+        Directory.Delete(dir, true);
     }
 
     [Fact]

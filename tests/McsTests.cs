@@ -172,6 +172,19 @@ public class McsTests
     }
 
     [Fact]
+    public void StopBeforeTheFirstReportEndsTheRunWithAnEmptyChart()
+    {
+        WinFrame f = Connected();
+        McsPanel p = f.mcs;
+        p.McsDev.lastOpMode = IntegRecvForUsb.McsDevice.Mode.DISCHARGE;
+        p.McsDev.isStarted = true;
+        TestKit.Call(p, "toolStripButton_stop_Click1", F<ToolStripButton>(p, "toolStripButton_stop"), EventArgs.Empty);
+        Assert.False(p.McsDev.isStarted || F<ToolStripButton>(p, "toolStripButton_stop").Enabled);
+        Assert.Equal("Discharge has been terminated", Msg(p));
+        Close(f);
+    }
+
+    [Fact]
     public void DischargeRunPausesResumesAndTakesNewValues()
     {
         string dir = TempDir();
@@ -288,16 +301,7 @@ public class McsTests
     public void AFileThatIsNotAnMcsLogIsRefusedWithTheCodesMessage()
     {
         var seen = new List<string>();
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                seen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                box.Close();
-            }
-        };
-        timer.Start();
+        Timer timer = TestKit.Boxes(seen);
         string dir = TempDir();
         foreach (string text in new[] { "a,b,c\r\n1,2,3\r\n1,2,3\r\n", string.Concat(Enumerable.Repeat("date,time,mode,pulse,v,a,t,v,a,s,c,m,f,p\r\n", 3)) })
         {
@@ -360,6 +364,13 @@ public class McsTests
         f.parserCommand("$MCS,B6,24,00");
         f.parserCommand("$MCS,B7,1,00");
         Assert.True(dev.hasPulse7 && dev.hasMPD);
+        // A B5 reply without the pulse field (fewer than eleven fields) means no pulse 7, and no parse error.
+        var seen = new List<string>();
+        Timer boxes = TestKit.Boxes(seen);
+        f.parserCommand("$MCS,B5,6,1,1,1,1,1,1,00");
+        boxes.Stop();
+        Assert.Empty(seen);
+        Assert.True(dev.hasMode6 && !dev.hasPulse7);
         f.parserCommand("$MCS,E3,5,00");
         Assert.True(dev.okMode[4] && !dev.isSyncReady);
         f.parserCommand("$MCS,E3,6,00");

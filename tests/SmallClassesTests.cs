@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using IniManager;
 using Xunit;
 
@@ -50,5 +51,14 @@ public class SmallClassesTests
         Assert.Equal("+1", Math("temperatureCtoF", "-17"));
         Assert.Equal("-999", Math("temperatureCtoF", "121"));
         Assert.Equal(77, int.Parse((string)Math("temperatureCtoF", "25")));
+    }
+
+    [Fact]
+    public void ExtendedThreadTreatsWorkThatThrowsAsTimedOut()
+    {
+        bool timedOut = false;
+        new ExtendedThread().StartParameterThread(data => { throw new InvalidOperationException(); }, () => timedOut = true, 500, null);
+        for (int i = 0; i < 100 && !timedOut; i++) Thread.Sleep(50);
+        Assert.True(timedOut);
     }
 }

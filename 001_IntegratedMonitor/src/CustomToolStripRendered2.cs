@@ -28,6 +28,7 @@ public class CustomToolStripRendered2 : ToolStripProfessionalRenderer
             // Source rectangle is the whole image in pixels, scaled into the item's image
             // rectangle.
             graphics.DrawImage(image, e.ImageRectangle, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imgAttrs);                        
+            imgAttrs.Dispose();
         }
         else
         {

@@ -17,8 +17,7 @@ static class ExtendedMathClass
     {
         if (orgStr == null) return false;
 
-        // Because of \d*, an empty string or a lone sign also matches.
-        bool IschkOrgStr = Regex.IsMatch(orgStr, @"^[+-]?\d*$");
+        bool IschkOrgStr = Regex.IsMatch(orgStr, @"^[+-]?[0-9]+$");
         return IschkOrgStr;
     }
 
@@ -26,7 +25,7 @@ static class ExtendedMathClass
     {
         if (orgStr == null) return false;
 
-        bool IschkOrgStr = Regex.IsMatch(orgStr, @"^[+-]?\d*(\.?\d*)$");
+        bool IschkOrgStr = Regex.IsMatch(orgStr, @"^[+-]?([0-9]+\.?[0-9]*|\.[0-9]+)$");
         return IschkOrgStr;
     }
 

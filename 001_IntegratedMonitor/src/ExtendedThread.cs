@@ -46,8 +46,14 @@ public class ExtendedThread
             // treated as timed out.
             ThreadStart threadStarter = delegate
             {
-                exeFunction(param);
-                isAlive = false;
+                try
+                {
+                    exeFunction(param);
+                    isAlive = false;
+                }
+                catch (Exception)
+                {
+                }
             };
             System.Threading.Thread thr = new Thread(threadStarter);
             thr.IsBackground = true;
@@ -72,8 +78,9 @@ public class ExtendedThread
         {
             System.Threading.Thread.ResetAbort();
         }
-        catch
+        catch (Exception ex)
         {
+            IntegratedMonitor.MainForm.addErrorLog("Thread", "timeout handling failed: " + ex.Message);
         }
     }
 }

@@ -77,5 +77,11 @@ public class ExtendedToolTip : IDisposable
     public void Dispose()
     {
         this.toolTip.Dispose();
+        foreach (Control container in controlList.Keys)
+        {
+            container.MouseEnter -= new EventHandler(container_MouseEnter);
+            container.MouseLeave -= new EventHandler(container_MouseLeave);
+        }
+        controlList.Clear();
     }
 }

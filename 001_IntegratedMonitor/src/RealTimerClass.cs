@@ -21,7 +21,7 @@ public class RealTimerClass : IDisposable
     int savedSec = 0;
     int plusSec = 0;
 
-    bool Stop=false;
+    volatile bool Stop=false;
 
     public RealTimerClass()
     {
@@ -99,6 +99,9 @@ public class RealTimerClass : IDisposable
         if (!Stop) 
         {
             timer.Enabled = true;
+            // A stop that came in after the check above turns the timer off again.
+            if (Stop)
+                timer.Enabled = false;
         }
         else
         {

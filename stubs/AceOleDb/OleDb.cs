@@ -1,5 +1,6 @@
 // Stand-in for the System.Data.OleDb types with the Microsoft ACE Excel provider (Windows only),
-// as LanroRel/ElteRio.cs calls them. It reads and writes real .xls workbooks with NPOI (HSSF).
+// as LanroRel/ElteRio.cs calls them. It reads and writes real workbooks with NPOI: "Excel 8.0" is the
+// .xls format (HSSF) only; "Excel 12.0 Xml" reads either and creates .xlsx (XSSF).
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Globalization;
@@ -7,6 +8,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 
 namespace System.Data.OleDb
 {
@@ -18,8 +20,8 @@ namespace System.Data.OleDb
     public sealed class OleDbConnection
     {
         private string fileName;
-        private bool useHeader, changed;
-        internal HSSFWorkbook Book;
+        private bool useHeader, xml, changed;
+        internal IWorkbook Book;
 
         public OleDbConnection(string connectionString)
         {
@@ -28,15 +30,16 @@ namespace System.Data.OleDb
             fileName = (string)b["Data Source"];
             object ext;
             useHeader = b.TryGetValue("Extended Properties", out ext) && Regex.IsMatch((string)ext, @"HDR\s*=\s*YES", RegexOptions.IgnoreCase);
+            xml = ext != null && Regex.IsMatch((string)ext, @"Excel 12\.0 Xml", RegexOptions.IgnoreCase);
         }
 
         public void Open()
         {
             if (File.Exists(fileName))
                 using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                    Book = new HSSFWorkbook(fs);
+                    Book = xml ? WorkbookFactory.Create(fs) : new HSSFWorkbook(fs);
             else
-                Book = new HSSFWorkbook();
+                Book = xml ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
         }
 
         public void Close()

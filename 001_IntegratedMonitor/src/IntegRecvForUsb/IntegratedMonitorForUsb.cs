@@ -1103,6 +1103,7 @@ class SimpleExLabel : System.Windows.Forms.Control
             e.Graphics.RotateTransform(90);
             e.Graphics.DrawString(labelText, this.Font, drawBrush, drawRect, drawFormat);
         }
+        drawBrush.Dispose();
     }
 
     public override string Text

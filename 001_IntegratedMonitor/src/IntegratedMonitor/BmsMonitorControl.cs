@@ -674,7 +674,8 @@ namespace IntegratedMonitor
             // "Rawdata3", with one row per time step and one column per cell.
             if (SheetName == "Rawdata")
             {
-                if (baseDataTable.Columns.Count <= 1)
+                // The first two rows are dropped below, so a sheet needs a third.
+                if (baseDataTable.Columns.Count <= 1 || baseDataTable.Rows.Count <= 2)
                 {
                     this.BeginInvoke(new MethodInvoker(delegate
                     {
@@ -1716,7 +1717,9 @@ namespace IntegratedMonitor
                         addtotalValue = 0;
                         for (int j = 1; j < rDt.Columns.Count; j++)
                         {
-                            addtotalValue += double.Parse(rDt.Rows[i][j].ToString());
+                            // An empty cell adds nothing, as in the grid's sum.
+                            if (rDt.Rows[i][j].ToString() != "")
+                                addtotalValue += double.Parse(rDt.Rows[i][j].ToString());
                         }
                         if (totalFirst)
                             totalDT.Rows.Add(new object[] { addtotalValue.ToString("0.00") });
@@ -1775,6 +1778,9 @@ namespace IntegratedMonitor
                                 msg.Rows[i][0] = msg.Rows[i][0].ToString().Replace("%", "");
                             for (int j = 1; j < msg.Columns.Count; j++)
                             {
+                                // An empty cell stays empty; the report leaves it blank.
+                                if (msg.Rows[i][j].ToString() == "")
+                                    continue;
                                 cellValue = double.Parse(msg.Rows[i][j].ToString());
                                 msg.Rows[i][j] = cellValue;
                                 try
@@ -1836,6 +1842,8 @@ namespace IntegratedMonitor
                                 {
                                     if (msg.Columns.Count > j)
                                     {
+                                        if (msg.Rows[i][j].ToString() == "")
+                                            continue;
                                         cellValue = double.Parse(msg.Rows[i][j].ToString());
                                         halfMsg.Rows[i][j + 25] = cellValue;
                                         if (printColor)
@@ -1855,6 +1863,8 @@ namespace IntegratedMonitor
                                     // 30 goes to column 5.
                                     if (msg.Columns.Count > j)
                                     {
+                                        if (msg.Rows[i][j].ToString() == "")
+                                            continue;
                                         cellValue = double.Parse(msg.Rows[i][j].ToString());
                                         halfMsg.Rows[i][j - 25] = cellValue;
                                         if (printColor)

@@ -58,7 +58,7 @@ namespace IntegratedMonitor
                 WebClient downloader = new WebClient();
                 downloader.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed);
                 downloader.DownloadProgressChanged += ProgressChanged;
-                downloader.DownloadFileAsync(new System.Uri(dserverFWPath), dlocalFWPath);
+                downloader.DownloadFileAsync(new System.Uri(dserverFWPath), dlocalFWPath, dlocalFWPath);
             }
         }
         private static bool IsInsideFolder(string folder, string path)
@@ -86,6 +86,13 @@ namespace IntegratedMonitor
         }
         private void Completed(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                // The file left behind is empty or partial.
+                File.Delete((string)e.UserState);
+                MessageBox.Show("Download failed!\n\n" + (e.Error != null ? e.Error.Message : "Cancelled"));
+                return;
+            }
             MessageBox.Show("Download completed!");
         }
 
@@ -93,13 +100,13 @@ namespace IntegratedMonitor
         {
             if (!File.Exists(strFile))
             {
-                strServer = "http://firmware.example/Down/MCS/";
+                strServer = "https://firmware.example/Down/MCS/";
             }
             else
             {
                 IniParser parser = new IniParser(strFile);
                 strServer = parser.GetSetting("FWServer", "Server1");
-                if(strServer == null) strServer = "http://firmware.example/Down/MCS/";
+                if(strServer == null) strServer = "https://firmware.example/Down/MCS/";
             }
 
             WebClient client = new WebClient();
@@ -129,7 +136,7 @@ namespace IntegratedMonitor
             }
             catch
             {
-
+                MessageBox.Show("Can not connect to server.");
             }
         }
 
@@ -154,7 +161,7 @@ namespace IntegratedMonitor
             }
             catch (Exception exception)
             {
-                exception.ToString();
+                MessageBox.Show("Can not read the firmware information.\n\n" + exception.Message);
             }
         }
     }

@@ -959,6 +959,8 @@ namespace IntegratedMonitor
             Series[] baseSeries = { new Series(), new Series(), new Series() };
             int missedCount = 0;
             int lastSeconds = 0;
+            FileStream fs = null;
+            StreamReader sr = null;
             
             try
             {
@@ -970,8 +972,8 @@ namespace IntegratedMonitor
                 bool getFirstData = true;
                 programModeInfo newStruct = new programModeInfo();
 
-                FileStream fs = File.OpenRead(filePathName);
-                StreamReader sr = new StreamReader(fs, Encoding.Default);
+                fs = File.OpenRead(filePathName);
+                sr = new StreamReader(fs, Encoding.Default);
 
                 int validSeconds = 0;
                 int readTargetModeNo = 0;
@@ -1320,6 +1322,12 @@ namespace IntegratedMonitor
                 MessageBox.Show("A problem occured. So can't read CSV file.\n\nTrack : " + e.StackTrace + "\nMethod() : " + e.TargetSite + "\nInstance : " + e.InnerException + "\nMessage : " + e.Message);
                 return null;
             }
+            finally
+            {
+                // Also on the early returns, so the file is not left locked.
+                if (sr != null) sr.Dispose();
+                if (fs != null) fs.Dispose();
+            }
         }
         /// <summary>
         /// Draws a triangle and a text block at the end of each program segment. The live view uses
@@ -1387,12 +1395,15 @@ namespace IntegratedMonitor
                             gLog.FillPolygon(Brushes.Black, points);
                             // ampTotal sums one current reading per report, so dividing by 3600
                             // gives AH: a sum of 5400 shows as 1.50.
-                            gLog.DrawString(
-                                pm.modeStr + "\n"
-                                + pm.nowVolt.ToString($"0.0") + "[V]\n"
-                                + Math.Round((double)(pm.ampTotal / 3600), 3).ToString($"0.00") + "[AH]\n"
-                                + ExtendedMathClass.getTotalTime(pm.processingTime)
-                                , new Font("Arial", 7), Brushes.Black, new PointF(points[0].X - (size * 3), points[0].Y + +(size * 1)));
+                            using (Font font = new Font("Arial", 7))
+                            {
+                                gLog.DrawString(
+                                    pm.modeStr + "\n"
+                                    + pm.nowVolt.ToString($"0.0") + "[V]\n"
+                                    + Math.Round((double)(pm.ampTotal / 3600), 3).ToString($"0.00") + "[AH]\n"
+                                    + ExtendedMathClass.getTotalTime(pm.processingTime)
+                                    , font, Brushes.Black, new PointF(points[0].X - (size * 3), points[0].Y + +(size * 1)));
+                            }
                         }
                     }
                 }
@@ -1448,12 +1459,15 @@ namespace IntegratedMonitor
                         if (pixelXPos >= e.Position.X && pixelXPos <= e.Position.X + e.Position.Width + 1)
                         {
                             gChart.FillPolygon(Brushes.Black, points);
-                            gChart.DrawString(
-                                pm.modeStr + "\n"
-                                + pm.nowVolt.ToString($"0.0") + "[V]\n"
-                                + Math.Round((double)(pm.TotalAmp / 3600), 2).ToString($"0.00") + "[AH]\n"
-                                + pm.time
-                                , new Font("Arial", 7), Brushes.Black, new PointF(points[0].X - (size * 3), points[0].Y + +(size * 1)));
+                            using (Font font = new Font("Arial", 7))
+                            {
+                                gChart.DrawString(
+                                    pm.modeStr + "\n"
+                                    + pm.nowVolt.ToString($"0.0") + "[V]\n"
+                                    + Math.Round((double)(pm.TotalAmp / 3600), 2).ToString($"0.00") + "[AH]\n"
+                                    + pm.time
+                                    , font, Brushes.Black, new PointF(points[0].X - (size * 3), points[0].Y + +(size * 1)));
+                            }
                         }
                     }
                 }
@@ -1539,6 +1553,11 @@ namespace IntegratedMonitor
 
         private void button_zoomValid_Click(object sender, EventArgs e)
         {
+            // A run stopped before its first report has no point to zoom to.
+            if (chart1.Series[0].Points.Count == 0)
+            {
+                return;
+            }
             // Zooms to the X of the last voltage point, which during a run lies below the axis
             // maximum kept 600 seconds ahead.
             chart1.ChartAreas[0].AxisX.ScaleView.Zoom(0, chart1.Series[0].Points[chart1.Series[0].Points.Count - 1].XValue);

@@ -31,7 +31,9 @@ namespace IntegratedMonitor {
 
         private void button_blue_Click( object sender, EventArgs e ) {
             // Worst-case ticks in BluetoothConnScenario are 1 + 2 + 63 + 1 + 1 + 4 = 72, so the
-            // bar can just reach this Maximum. The 72000 ms timeout allows one second per tick.
+            // bar can just reach this Maximum. A connection that comes up late sleeps up to 72 s
+            // (2 + 63 + 1 + 4, then 2 with the bar full), so the 76000 ms timeout leaves it 4 s
+            // more, as the fixed line's 13000 ms does for its 9 s.
             this.progressBar_loading.Maximum = 72;
             // Both buttons stay disabled until ShowConnectionChoice runs again, so only one
             // scenario runs at a time.
@@ -39,7 +41,7 @@ namespace IntegratedMonitor {
             // The next call needs the host form to be a WinFrame. It reads _timeOut's handlers as
             // they are at this click, so a null _timeOut throws here.
             this.button_blue.Enabled = false;
-            (( WinFrame )this.FindForm()).exThread.StartParameterThread( this.BluetoothConnScenario, this._timeOut.Invoke, 72000, "" );
+            (( WinFrame )this.FindForm()).exThread.StartParameterThread( this.BluetoothConnScenario, this._timeOut.Invoke, 76000, "" );
         }
 
         private void button_line_Click( object sender, EventArgs e ) {

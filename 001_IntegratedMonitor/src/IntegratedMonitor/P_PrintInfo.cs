@@ -734,9 +734,9 @@ namespace IntegratedMonitor
                 // This reads the endTime field saved by changeUI, not the local endTime declared
                 // above it. ":00" is appended, so the field is expected to be in "HH:MM" form.
                 double totalSec = IntegratedMonitor.ExtendedMathClass.getTotalSec(this.endTime + ":00");
-                // Both boxes must be digits, a colon, then digits. That guarantees Split(':')
+                // Both boxes must be digits 0-9, a colon, then digits. That guarantees Split(':')
                 // yields two numeric parts for int.Parse below.
-                Regex r = new Regex(@"^\d+:\d+$", RegexOptions.None);
+                Regex r = new Regex(@"^[0-9]+:[0-9]+$", RegexOptions.None);
                 if (!r.IsMatch(textBox_bmsStartTime.Text) || !r.IsMatch(textBox_bmsEndTime.Text))
                 {
                     MessageBox.Show("Range is invalid", "Integrated Monitor");

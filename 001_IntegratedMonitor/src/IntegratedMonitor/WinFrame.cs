@@ -534,8 +534,6 @@ namespace IntegratedMonitor
         /// </summary>
         private void richTextBox_debugPanel_DoubleClick(object sender, EventArgs e)
         {
-            inputConverter = true;
-
             if (sp.IsOpen)
             {
                 sp.DataReceived -= new SerialDataReceivedEventHandler(serialDataReceived);
@@ -544,17 +542,20 @@ namespace IntegratedMonitor
             sp.PortName = "COM10";
             sp.BaudRate = 115200;
             sp.Open();
+            // Set only once the port is open, so USB input goes on if it cannot be.
+            inputConverter = true;
             sp.DataReceived += new SerialDataReceivedEventHandler(serialDataReceived);
             MessageBox.Show("[통신 방법 전환]\n\nUSB 에서 RS232(COM10)로 전환");
         }
 
         /// <summary>
-        /// Raised on a SerialPort worker thread. ReadLine runs inside the Invoke, on the UI thread,
-        /// and waits there for a full line. Serial lines skip the ring buffer and the checksum.
+        /// Raised on a SerialPort worker thread. ReadLine waits there for a full line, and only the
+        /// parse runs on the UI thread. Serial lines skip the ring buffer and the checksum.
         /// </summary>
         void serialDataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            Invoke(new Action(() => parserCommand(sp.ReadLine())));
+            string line = sp.ReadLine();
+            Invoke(new Action(() => parserCommand(line)));
 
         }
 
@@ -777,7 +778,7 @@ namespace IntegratedMonitor
                                     mcs.McsDev.hasPulse9 = true;
 
 
-                                if (splitedData[10] == "1")
+                                if (splitedData.Length >= 11 && splitedData[10] == "1")
                                     mcs.McsDev.hasPulse7 = true;
                                 else
                                     mcs.McsDev.hasPulse7 = false;
@@ -1129,6 +1130,11 @@ namespace IntegratedMonitor
             {
                 bms.BMSthTimer.RealTimerStop();
             }
+            if (sp.IsOpen)
+            {
+                sp.DataReceived -= new SerialDataReceivedEventHandler(serialDataReceived);
+                sp.Close();
+            }
 
 
             if (usb.SpecifiedDevice != null)
@@ -1216,8 +1222,8 @@ namespace IntegratedMonitor
         /// <summary>
         /// Counts seconds for log windows; the live constructor never starts this timer. The timer
         /// is stopped during the tick so the modal prompt cannot stack more ticks, and it is
-        /// restarted at the end. 1800 ticks of 1000 ms are the 30 minutes the prompt mentions, and
-        /// Cancel starts another 30 minutes.
+        /// restarted at the end unless OK closed the window. 1800 ticks of 1000 ms are the 30
+        /// minutes the prompt mentions, and Cancel starts another 30 minutes.
         /// </summary>
         private void timer_autoClose_Tick(object sender, EventArgs e)
         {
@@ -1250,7 +1256,8 @@ namespace IntegratedMonitor
 
             }
 
-            timer_autoClose.Start();
+            if (!IsDisposed)
+                timer_autoClose.Start();
         }
 
         /// <summary>

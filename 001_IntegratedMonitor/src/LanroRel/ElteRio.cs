@@ -32,9 +32,10 @@ namespace LanroRel
             System.IO.FileStream fs = null;
             try
             {
-                // This opens the file read/write with the default sharing. If another process
-                // holds the file, the call throws and -2 is returned.
-                fs = fi.Open(System.IO.FileMode.Open);
+                // Only the header is read, so the file is opened read-only and shared: a read-only
+                // file or one another program holds open still reads. If it cannot be opened at
+                // all, -2 is returned.
+                fs = fi.Open(System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
             }
             catch
             {
@@ -302,12 +303,14 @@ namespace LanroRel
         }
         /// <summary>
         /// This appends to the file instead of overwriting it, and it clears the table's rows once
-        /// they are written.
+        /// they are written. It waits for the write, so the caller adds no row to the table
+        /// meanwhile.
         /// </summary>
         public void SaveCsv_append(DataTable dt, string filePathName)
         {
             System.Threading.Thread th = new System.Threading.Thread(SaveCsvCore_append);
             th.Start(new object[] { dt, filePathName });
+            th.Join();
         }
 
         private void SaveCsvCore(object data)
@@ -347,10 +350,10 @@ namespace LanroRel
                         fileContent.Append(i == dt.Columns.Count - 1 ? Environment.NewLine : ",");
                     }
                 }
-                // This empties the caller's table after its text is built, and it runs on the
-                // background thread, not the caller's thread.
-                dt.Rows.Clear();
                 System.IO.File.AppendAllText(filePathName, fileContent.ToString());
+                // The rows leave the caller's table only once they are in the file; after a
+                // failed append they stay for the next one.
+                dt.Rows.Clear();
             }
             catch { }
         }
@@ -375,7 +378,7 @@ namespace LanroRel
             try
             {
                 // When ExistDel is set, any existing file is deleted first. If the delete fails,
-                // the method returns without writing anything.
+                // the method says so and returns without writing anything.
                 if (ExistDel == true)
                 {
                     if (System.IO.File.Exists(FileName) == true)
@@ -384,7 +387,11 @@ namespace LanroRel
                     }
                 }
             }
-            catch (Exception e) { return; }
+            catch (Exception e)
+            {
+                System.Windows.Forms.MessageBox.Show("BMS Error : " + e.Message);
+                return;
+            }
 
             String tempPathFile = FileName;
             OleDbConnection dbcon = null;
@@ -397,7 +404,7 @@ namespace LanroRel
                 // anything.
                 if (FileName.ToLower().EndsWith(".xls") || FileName.ToLower().EndsWith(".xlsx"))
                 {
-                    connectStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + FileName + ";Extended Properties='Excel 8.0;HDR=NO'";
+                    connectStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + FileName + ";Extended Properties='" + (FileName.ToLower().EndsWith(".xlsx") ? "Excel 12.0 Xml" : "Excel 8.0") + ";HDR=NO'";
                 }
                 else
                 {
@@ -594,7 +601,7 @@ namespace LanroRel
             string connectStr = "";
             if (filePathName.ToLower().EndsWith(".xls") || filePathName.ToLower().EndsWith(".xlsx"))
             {
-                connectStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePathName + ";Extended Properties='Excel 8.0;HDR=No'";
+                connectStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePathName + ";Extended Properties='" + (filePathName.ToLower().EndsWith(".xlsx") ? "Excel 12.0 Xml" : "Excel 8.0") + ";HDR=No'";
             }
 
             string strLeftTopCellReverse = System.Text.RegularExpressions.Regex.Replace(leftTopCellName, "[0-9]", "");
@@ -617,36 +624,41 @@ namespace LanroRel
             string strParameter;
             OleDbCommand objCmdSelect;
 
-            // Each source row i is written by one UPDATE to worksheet row nLeftTopRow + i, across
-            // the same columns.
-            for (int i = 0; i < RowsCount; i++)
+            try
             {
-                strParameter = "";
-                for (int j = 0; j < ColumnCount; j++)
+                // Each source row i is written by one UPDATE to worksheet row nLeftTopRow + i,
+                // across the same columns.
+                for (int i = 0; i < RowsCount; i++)
                 {
-                    if (j == ColumnCount - 1)
+                    strParameter = "";
+                    for (int j = 0; j < ColumnCount; j++)
                     {
-                        strParameter += " F" + (j + 1) + "=? ";
+                        if (j == ColumnCount - 1)
+                        {
+                            strParameter += " F" + (j + 1) + "=? ";
+                        }
+                        else
+                        {
+                            strParameter += " F" + (j + 1) + "=? , ";
+                        }
                     }
-                    else
+                    // SheetName and the cell letters are concatenated into the command text. Only
+                    // the values are parameterized.
+                    objCmdSelect = new OleDbCommand("UPDATE [" + SheetName + "$" + strLeftTopCellReverse + (nLeftTopRow + i) + ":" +
+                            strRightTopCell + (nLeftTopRow + i) + "] SET " + strParameter, objConn);
+                    for (int j = 0; j < ColumnCount; j++)
                     {
-                        strParameter += " F" + (j + 1) + "=? , ";
+                        // Values are passed as parameters in column order, which matches F1..Fn in
+                        // the SET list.
+                        objCmdSelect.Parameters.AddWithValue("?", source.Rows[i][j]);
                     }
+                    objCmdSelect.ExecuteNonQuery();
                 }
-                // SheetName and the cell letters are concatenated into the command text. Only the
-                // values are parameterized.
-                objCmdSelect = new OleDbCommand("UPDATE [" + SheetName + "$" + strLeftTopCellReverse + (nLeftTopRow + i) + ":" +
-                        strRightTopCell + (nLeftTopRow + i) + "] SET " + strParameter, objConn);
-                for (int j = 0; j < ColumnCount; j++)
-                {
-                    // Values are passed as parameters in column order, which matches F1..Fn in the
-                    // SET list.
-                    objCmdSelect.Parameters.AddWithValue("?", source.Rows[i][j]);
-                }
-                objCmdSelect.ExecuteNonQuery();
             }
-
-            objConn.Close();
+            finally
+            {
+                objConn.Close();
+            }
 
             return true;
         }
@@ -660,17 +672,23 @@ namespace LanroRel
             }
 
             string connectStr = "";
-            connectStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePathName + ";Extended Properties='Excel 8.0;HDR=No'";
+            connectStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePathName + ";Extended Properties='" + (filePathName.ToLower().EndsWith(".xlsx") ? "Excel 12.0 Xml" : "Excel 8.0") + ";HDR=No'";
 
             OleDbConnection objConn = new OleDbConnection(connectStr);
             objConn.Open();
 
-            // The range covers a single cell, so the one column is F1.
-            OleDbCommand objCmdSelect = new OleDbCommand("UPDATE [" + SheetName + "$" + CellName + ":" + CellName + "] SET F1=?", objConn);
-            // A null Text is written as an empty string.
-            objCmdSelect.Parameters.AddWithValue("?", Text ?? string.Empty);
-            objCmdSelect.ExecuteNonQuery();
-            objConn.Close();
+            try
+            {
+                // The range covers a single cell, so the one column is F1.
+                OleDbCommand objCmdSelect = new OleDbCommand("UPDATE [" + SheetName + "$" + CellName + ":" + CellName + "] SET F1=?", objConn);
+                // A null Text is written as an empty string.
+                objCmdSelect.Parameters.AddWithValue("?", Text ?? string.Empty);
+                objCmdSelect.ExecuteNonQuery();
+            }
+            finally
+            {
+                objConn.Close();
+            }
 
             return true;
         }
