@@ -50,6 +50,9 @@ public class HubTests
     // by its text); message boxes are closed at once, other windows after 1.5 s.
     static List<string> runMain(params string[] args)
     {
+        // Mono posts every WinForms synchronization context's work through one control, made by the first
+        // thread that needs it: make it on this thread, which outlives the one that runs Main.
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         MethodInfo main = typeof(MainForm).Assembly.GetType("IntegratedMonitor.Program").GetMethod("Main", Any);
         var seen = new List<string>();
         var known = Application.OpenForms.Cast<Form>().ToDictionary(f => f, f => DateTime.MaxValue);
