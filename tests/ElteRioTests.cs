@@ -58,11 +58,12 @@ public class ElteRioTests
             er.SaveExcelCore(new object[] { file, new[] { Table("Info1", new[] { "1", "a" }, new[] { "2", "b" }) }, true, false });
             Assert.Equal(ext == ".xls" ? 0 : 1, er.ExcelFileType(file));
             Assert.True(er.UpdateExcel_Cell(file, "Info1", "B2", "changed"));
-            Assert.True(er.UpdateExcel_Table(file, "Info1", "A1", Table("Info1", new[] { "0", "z" })));
+            Assert.True(er.UpdateExcel_Table(file, "Info1", "A3", Table("Info1", new[] { "3", "z" })));
             DataTable back = er.ReadDataTable(file, false, "Info1");
             Assert.Equal("changed", back.Rows[1][1]);
-            Assert.Equal("z", back.Rows[0][1]);
+            Assert.Equal("a", back.Rows[0][1]);
             Assert.Equal("2", back.Rows[1][0]);
+            Assert.Equal("z", back.Rows[2][1]);
             File.Delete(file);
         }
     }
