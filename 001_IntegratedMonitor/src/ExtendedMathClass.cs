@@ -9,31 +9,28 @@ static class ExtendedMathClass
     {
         if (orgStr == null) return false;
 
-        bool IschkOrgStr = Regex.IsMatch(orgStr, @"^\d+$");
-        return IschkOrgStr;
+        return Regex.IsMatch(orgStr, @"^\d+$");
     }
 
     public static bool isInt(string orgStr)
     {
         if (orgStr == null) return false;
 
-        bool IschkOrgStr = Regex.IsMatch(orgStr, @"^[+-]?[0-9]+$");
-        return IschkOrgStr;
+        return Regex.IsMatch(orgStr, @"^[+-]?[0-9]+$");
     }
 
     public static bool isDouble(string orgStr)
     {
         if (orgStr == null) return false;
 
-        bool IschkOrgStr = Regex.IsMatch(orgStr, @"^[+-]?([0-9]+\.?[0-9]*|\.[0-9]+)$");
-        return IschkOrgStr;
+        return Regex.IsMatch(orgStr, @"^[+-]?([0-9]+\.?[0-9]*|\.[0-9]+)$");
     }
 
     public static decimal isDecimal(string numString, decimal alternative)
     {
         Decimal d;
-        bool isInputInt = decimal.TryParse(numString, out d);
-        if (isInputInt)
+        bool isInputDecimal = decimal.TryParse(numString, out d);
+        if (isInputDecimal)
             return d;
         else
             return alternative;

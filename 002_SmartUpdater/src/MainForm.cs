@@ -54,7 +54,7 @@ namespace SmartUpdater
                 int WS_EX_TOPMOST = 0x00000008;
 
                 CreateParams createParams = base.CreateParams;
-                createParams.ExStyle |= (int)(WS_EX_TOPMOST);
+                createParams.ExStyle |= WS_EX_TOPMOST;
                 return createParams;
             }
         }

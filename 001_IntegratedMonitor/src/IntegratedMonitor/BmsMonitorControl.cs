@@ -922,7 +922,7 @@ namespace IntegratedMonitor
             double endVolt;
             double averageVolt;
             double minVolt;
-            double averageX;
+            double pointVolt;
             int points;
             for (int i = 0; i < LineSeries.Length; i++)
             {
@@ -933,11 +933,11 @@ namespace IntegratedMonitor
                 minVolt = startVolt;
                 for (int j = 0; j < LineSeries[i].Points.Count; j++)
                 {
-                    averageX = LineSeries[i].Points[j].YValues[0];
-                    averageVolt += averageX;
+                    pointVolt = LineSeries[i].Points[j].YValues[0];
+                    averageVolt += pointVolt;
                     points++;
-                    if (minVolt > averageX)
-                        minVolt = averageX;
+                    if (minVolt > pointVolt)
+                        minVolt = pointVolt;
                 }
                 averageVolt /= points;
                 BarSeries[0].Points.AddY(startVolt);
@@ -1216,8 +1216,7 @@ namespace IntegratedMonitor
             // Continuing the example, 1.80 V gives (2.00 - 1.80) / 0.000784 ≈ 255, which is yellow
             // (255, 255, 0). 1.70 V gives about 382, which becomes (255, 128, 0).
             dValue = (setMax - value) / valueGap;
-            double tp = Math.Truncate(dValue);
-            int intersect = int.Parse(tp.ToString());
+            int intersect = int.Parse(Math.Truncate(dValue).ToString());
             // Values above setMax give a negative step count and are pure green. A value exactly
             // at setMax gives step 0, which is also green.
             if (intersect < 0)
@@ -1668,13 +1667,13 @@ namespace IntegratedMonitor
                     List<McsPanel.programModeInfo> modeList = ((WinFrame)(this.FindForm())).mcs.pModeList;
                     foreach (McsPanel.programModeInfo pmode in modeList)
                     {
-                        string startHMS = ExtendedMathClass.getTotalTime(pmode.endX);
+                        string endHMS = ExtendedMathClass.getTotalTime(pmode.endX);
                         string mi = "00:00:00";
-                        int min = int.Parse(startHMS.Substring(3, 2));
+                        int min = int.Parse(endHMS.Substring(3, 2));
                         // Example: an end time of 00:37:20 gives minute 37, which rounds down to
                         // 36, so the key is "00:36:00".
                         min = min - (min % 3);
-                        mi = startHMS.Substring(0, 2) + ":" + min.ToString("00") + ":00";
+                        mi = endHMS.Substring(0, 2) + ":" + min.ToString("00") + ":00";
 
                         double markSec = 0d;
                         string addCom = "";
@@ -2350,8 +2349,7 @@ namespace IntegratedMonitor
 
         public void preventControl()
         {
-            string msg = "Usb cable is removed.";
-            msgBox.ShowMsgBox(msg, false);
+            msgBox.ShowMsgBox("Usb cable is removed.", false);
             toolStrip_controls.Enabled = false;
             if(BMSthTimer != null)
                 BMSthTimer.RealTimerStop();

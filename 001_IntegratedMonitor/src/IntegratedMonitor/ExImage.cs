@@ -17,7 +17,7 @@ namespace IntegratedMonitor
         {
             Bitmap bmpImage = new Bitmap(img);
             Bitmap bmpCrop = bmpImage.Clone(cropArea, bmpImage.PixelFormat);
-            return (Image)(bmpCrop);
+            return bmpCrop;
         }
 
         /// <summary>

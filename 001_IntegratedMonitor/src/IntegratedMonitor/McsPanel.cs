@@ -506,8 +506,7 @@ namespace IntegratedMonitor
 
         public void preventControl()
         {
-            string msg = "Usb cable was removed.";
-            msgBox.ShowMsgBox(msg, false);
+            msgBox.ShowMsgBox("Usb cable was removed.", false);
             toolStrip_controls.Enabled = false;
         }
 
@@ -695,18 +694,18 @@ namespace IntegratedMonitor
                     // The current axis top is 1.5 times the highest current, rounded up: 7.2 A
                     // gives 11. A result of 0 gives a -10 to 10 range, and anything under 10
                     // becomes a 0 to 10 range.
-                    int re1Var = (int)Math.Ceiling(baseAmpMax * 1.5);
-                    if (re1Var == 0)
+                    int ampAxisMax = (int)Math.Ceiling(baseAmpMax * 1.5);
+                    if (ampAxisMax == 0)
                     {
                         multiYsettingChartAddSeries(1, -10, 10, 10);
                     }
-                    else if (re1Var < 10)
+                    else if (ampAxisMax < 10)
                     {
                         multiYsettingChartAddSeries(1, 0, 10, 10);
                     }
                     else
                     {
-                        multiYsettingChartAddSeries(1, 0, re1Var, 10);
+                        multiYsettingChartAddSeries(1, 0, ampAxisMax, 10);
                     }
 
                     multiYsettingChartAddSeries(2, -20, 120, 20);
@@ -987,7 +986,7 @@ namespace IntegratedMonitor
                 double readSetAmp = 0;
 
                 double _totalAmp = 0;
-                double _fVoltMax = 0;
+                double _totalWatt = 0;
 
 
 
@@ -1071,7 +1070,7 @@ namespace IntegratedMonitor
                                 // as one second. For example, 3600 rows at 2 A give 2.0 AH, and at
                                 // 12 V they give 24.0 WH.
                                 _totalAmp += readRowAmp;
-                                _fVoltMax += readRowVolt * readRowAmp;
+                                _totalWatt += readRowVolt * readRowAmp;
                                 baseVoltStart = readRowVolt;
 
                                 newStruct.startX = 1;
@@ -1173,7 +1172,7 @@ namespace IntegratedMonitor
                             baseSeries[2].Points.AddXY(validSeconds, readTemper);
                             baseSeries[2].Points[j].Label = validSeconds.ToString();
                             _totalAmp += readRowAmp;
-                            _fVoltMax += readRowVolt * readRowAmp;
+                            _totalWatt += readRowVolt * readRowAmp;
                             //모드가 같지 않으면 새로운 stuct작성
                             if (newStruct.modeNo == readTargetModeNo)
                             {
@@ -1294,8 +1293,8 @@ namespace IntegratedMonitor
                 baseVoltMeasured = 0;
                 baseCurrentSet = readSetAmp;
                 baseAmpMax = baseSeries[1].Points.FindMaxByValue("Y").YValues[0];
-                baseAmpHour = Math.Round((double)(_totalAmp / 3600), 2);
-                baseWattHour = Math.Round((double)(_fVoltMax / 3600), 2);
+                baseAmpHour = Math.Round(_totalAmp / 3600, 2);
+                baseWattHour = Math.Round(_totalWatt / 3600, 2);
                 baseCurrentMeasured = 0;
                 // The set time is the sum of every segment's set time.
                 if (this.pModeList.Count >= 1)
@@ -1364,23 +1363,23 @@ namespace IntegratedMonitor
 
                         if (LO_or_UP == "DOWN")
                         {
-                            points[0].X = (float)((pixelXPos - size / 4));
-                            points[0].Y = (float)((pixelYPos - size - 0));
-                            points[1].X = (float)((pixelXPos + size / 4));
-                            points[1].Y = (float)((pixelYPos - size - 0));
-                            points[2].X = (float)((pixelXPos));
-                            points[2].Y = (float)((pixelYPos - 0));
+                            points[0].X = pixelXPos - size / 4;
+                            points[0].Y = pixelYPos - size - 0;
+                            points[1].X = pixelXPos + size / 4;
+                            points[1].Y = pixelYPos - size - 0;
+                            points[2].X = pixelXPos;
+                            points[2].Y = pixelYPos - 0;
                         }
                         else
                         {
                             // The apex sits on the segment end, with the base 2 units below it and
                             // 1 unit wide.
-                            points[0].X = (float)((pixelXPos - size / 4));
-                            points[0].Y = (float)((pixelYPos + size + 0));
-                            points[1].X = (float)((pixelXPos + size / 4));
-                            points[1].Y = (float)((pixelYPos + size + 0));
-                            points[2].X = (float)((pixelXPos));
-                            points[2].Y = (float)((pixelYPos + 0));
+                            points[0].X = pixelXPos - size / 4;
+                            points[0].Y = pixelYPos + size + 0;
+                            points[1].X = pixelXPos + size / 4;
+                            points[1].Y = pixelYPos + size + 0;
+                            points[2].X = pixelXPos;
+                            points[2].Y = pixelYPos + 0;
                         }
 
                         points[0] = e.ChartGraphics.GetAbsolutePoint(points[0]);
@@ -1400,7 +1399,7 @@ namespace IntegratedMonitor
                                 gLog.DrawString(
                                     pm.modeStr + "\n"
                                     + pm.nowVolt.ToString($"0.0") + "[V]\n"
-                                    + Math.Round((double)(pm.ampTotal / 3600), 3).ToString($"0.00") + "[AH]\n"
+                                    + Math.Round(pm.ampTotal / 3600, 3).ToString($"0.00") + "[AH]\n"
                                     + ExtendedMathClass.getTotalTime(pm.processingTime)
                                     , font, Brushes.Black, new PointF(points[0].X - (size * 3), points[0].Y + +(size * 1)));
                             }
@@ -1435,21 +1434,21 @@ namespace IntegratedMonitor
 
                         if (LO_or_UP == "DOWN")
                         {
-                            points[0].X = (float)((pixelXPos - size / 4));
-                            points[0].Y = (float)((pixelYPos - size - 0));
-                            points[1].X = (float)((pixelXPos + size / 4));
-                            points[1].Y = (float)((pixelYPos - size - 0));
-                            points[2].X = (float)((pixelXPos));
-                            points[2].Y = (float)((pixelYPos - 0));
+                            points[0].X = pixelXPos - size / 4;
+                            points[0].Y = pixelYPos - size - 0;
+                            points[1].X = pixelXPos + size / 4;
+                            points[1].Y = pixelYPos - size - 0;
+                            points[2].X = pixelXPos;
+                            points[2].Y = pixelYPos - 0;
                         }
                         else
                         {
-                            points[0].X = (float)((pixelXPos - size / 4));
-                            points[0].Y = (float)((pixelYPos + size + 0));
-                            points[1].X = (float)((pixelXPos + size / 4));
-                            points[1].Y = (float)((pixelYPos + size + 0));
-                            points[2].X = (float)((pixelXPos));
-                            points[2].Y = (float)((pixelYPos + 0));
+                            points[0].X = pixelXPos - size / 4;
+                            points[0].Y = pixelYPos + size + 0;
+                            points[1].X = pixelXPos + size / 4;
+                            points[1].Y = pixelYPos + size + 0;
+                            points[2].X = pixelXPos;
+                            points[2].Y = pixelYPos + 0;
                         }
 
                         points[0] = e.ChartGraphics.GetAbsolutePoint(points[0]);
@@ -1464,7 +1463,7 @@ namespace IntegratedMonitor
                                 gChart.DrawString(
                                     pm.modeStr + "\n"
                                     + pm.nowVolt.ToString($"0.0") + "[V]\n"
-                                    + Math.Round((double)(pm.TotalAmp / 3600), 2).ToString($"0.00") + "[AH]\n"
+                                    + Math.Round(pm.TotalAmp / 3600, 2).ToString($"0.00") + "[AH]\n"
                                     + pm.time
                                     , font, Brushes.Black, new PointF(points[0].X - (size * 3), points[0].Y + +(size * 1)));
                             }
@@ -1759,9 +1758,7 @@ namespace IntegratedMonitor
             for (int i = 0; i < pModeList.Count; i++)
             {
                 dt.Rows.Add(dt.NewRow());
-                DataRow dr = dt.Rows[i];
-                int temdMode = pModeList[i].modeNo;
-                dr[0] = temdMode.ToString();
+                dt.Rows[i][0] = pModeList[i].modeNo.ToString();
                 if (pModeList[i].modeNo < 7)
                 {
                     if (opMode == 3)
@@ -1796,7 +1793,7 @@ namespace IntegratedMonitor
                     dt.Rows[i][8] = double.Parse(pModeList[i].setAmp).ToString($"0.0");
                     // Net AH is rounded to 3 places and then shown with one: a sum of 5400 shows
                     // as 1.5.
-                    dt.Rows[i][9] = Math.Round((double)(pModeList[i].TotalAmp / 3600), 3).ToString($"0.0");
+                    dt.Rows[i][9] = Math.Round(pModeList[i].TotalAmp / 3600, 3).ToString($"0.0");
                     dt.Rows[i][10] = pModeList[i].temp;
                     dt.Rows[i][11] = baseDuringTime;
                 }
@@ -2166,7 +2163,7 @@ namespace IntegratedMonitor
                         int modeNo = int.Parse(str[4]);
                         double readSetVolt = double.Parse(str[6]);
                         double readSetAmp = double.Parse(str[7]);
-                        double tempVolt = double.Parse(str[12]);
+                        double readTemp = double.Parse(str[12]);
                         if (modeNo > 0)
                         {
                             // count and processingTime start at -1 because this same report falls
@@ -2203,7 +2200,7 @@ namespace IntegratedMonitor
                                 {
                                     PModeInfo.Vmin = volt;
                                 }
-                                PModeInfo.nowTemp = tempVolt;
+                                PModeInfo.nowTemp = readTemp;
                                 PModeInfo.count++;
                             }
                             else    //item change . save struct
@@ -2231,7 +2228,7 @@ namespace IntegratedMonitor
                                 PModeInfo.setAmp = readSetAmp;
                                 PModeInfo.Vmax = volt;
                                 PModeInfo.Vmin = volt;
-                                PModeInfo.nowTemp = tempVolt;
+                                PModeInfo.nowTemp = readTemp;
                                 PModeInfo.count = 1;
                             }
                         }

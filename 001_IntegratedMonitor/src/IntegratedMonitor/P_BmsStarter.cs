@@ -387,56 +387,51 @@ namespace IntegratedMonitor
             this.numericUpDown_fullVolt.BorderStyle = BorderStyle.FixedSingle;
             this.numericUpDown_fullVolt.DecimalPlaces = 2;
             this.numericUpDown_fullVolt.Font = new Font("Arial", 10f);
-            int[] bits = new int[]
+            this.numericUpDown_fullVolt.Increment = new decimal(new int[]
             {
                 5,
                 0,
                 0,
                 65536
-            };
-            this.numericUpDown_fullVolt.Increment = new decimal(bits);
+            });
             this.numericUpDown_fullVolt.Location = new System.Drawing.Point(324, 192);
-            int[] bits2 = new int[]
+            this.numericUpDown_fullVolt.Maximum = new decimal(new int[]
             {
                 9999,
                 0,
                 0,
                 131072
-            };
-            this.numericUpDown_fullVolt.Maximum = new decimal(bits2);
-            int[] bits3 = new int[]
+            });
+            this.numericUpDown_fullVolt.Minimum = new decimal(new int[]
             {
                 1,
                 0,
                 0,
                 131072
-            };
-            this.numericUpDown_fullVolt.Minimum = new decimal(bits3);
+            });
             this.numericUpDown_fullVolt.Name = "numericUpDown_fullVolt";
             this.numericUpDown_fullVolt.Size = new Size(99, 23);
             this.numericUpDown_fullVolt.TabIndex = 6;
-            int[] bits4 = new int[]
+            this.numericUpDown_fullVolt.Value = new decimal(new int[]
             {
                 20,
                 0,
                 0,
                 65536
-            };
-            this.numericUpDown_fullVolt.Value = new decimal(bits4);
+            });
             this.numericUpDown_fullVolt.ValueChanged += new EventHandler(this.numericUpDown_fullVolt_ValueChanged);
             this.numericUpDown_fullVolt.Validated += new EventHandler(this.numericUpDown_setId_Validated);
             this.numericUpDown_min.BackColor = Color.White;
             this.numericUpDown_min.BorderStyle = BorderStyle.FixedSingle;
             this.numericUpDown_min.Font = new Font("Arial", 10f);
             this.numericUpDown_min.Location = new System.Drawing.Point(374, 144);
-            int[] bits5 = new int[]
+            this.numericUpDown_min.Maximum = new decimal(new int[]
             {
                 59,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_min.Maximum = new decimal(bits5);
+            });
             this.numericUpDown_min.Name = "numericUpDown_min";
             this.numericUpDown_min.Size = new Size(49, 23);
             this.numericUpDown_min.TabIndex = 4;
@@ -446,116 +441,106 @@ namespace IntegratedMonitor
             this.numericUpDown_alarmVolt.BorderStyle = BorderStyle.FixedSingle;
             this.numericUpDown_alarmVolt.DecimalPlaces = 2;
             this.numericUpDown_alarmVolt.Font = new Font("Arial", 10f);
-            int[] bits6 = new int[]
+            this.numericUpDown_alarmVolt.Increment = new decimal(new int[]
             {
                 5,
                 0,
                 0,
                 65536
-            };
-            this.numericUpDown_alarmVolt.Increment = new decimal(bits6);
+            });
             this.numericUpDown_alarmVolt.Location = new System.Drawing.Point(324, 216);
-            int[] bits7 = new int[]
+            this.numericUpDown_alarmVolt.Maximum = new decimal(new int[]
             {
                 9998,
                 0,
                 0,
                 131072
-            };
-            this.numericUpDown_alarmVolt.Maximum = new decimal(bits7);
+            });
             this.numericUpDown_alarmVolt.Name = "numericUpDown_alarmVolt";
             this.numericUpDown_alarmVolt.Size = new Size(99, 23);
             this.numericUpDown_alarmVolt.TabIndex = 7;
-            int[] bits8 = new int[]
+            this.numericUpDown_alarmVolt.Value = new decimal(new int[]
             {
                 16,
                 0,
                 0,
                 65536
-            };
-            this.numericUpDown_alarmVolt.Value = new decimal(bits8);
+            });
             this.numericUpDown_alarmVolt.ValueChanged += new EventHandler(this.numericUpDown_alarmVolt_ValueChanged);
             this.numericUpDown_alarmVolt.Validated += new EventHandler(this.numericUpDown_setId_Validated);
             this.numericUpDown_hour.BackColor = Color.White;
             this.numericUpDown_hour.BorderStyle = BorderStyle.FixedSingle;
             this.numericUpDown_hour.Font = new Font("Arial", 10f);
             this.numericUpDown_hour.Location = new System.Drawing.Point(324, 144);
-            int[] bits9 = new int[]
+            this.numericUpDown_hour.Maximum = new decimal(new int[]
             {
                 99,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_hour.Maximum = new decimal(bits9);
+            });
             this.numericUpDown_hour.Name = "numericUpDown_hour";
             this.numericUpDown_hour.Size = new Size(49, 23);
             this.numericUpDown_hour.TabIndex = 3;
-            int[] bits10 = new int[]
+            this.numericUpDown_hour.Value = new decimal(new int[]
             {
                 1,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_hour.Value = new decimal(bits10);
+            });
             this.numericUpDown_hour.ValueChanged += new EventHandler(this.numericUpDown_hour_ValueChanged);
             this.numericUpDown_hour.Validated += new EventHandler(this.numericUpDown_setId_Validated);
             this.numericUpDown_cellnum.BackColor = Color.White;
             this.numericUpDown_cellnum.BorderStyle = BorderStyle.FixedSingle;
             this.numericUpDown_cellnum.Font = new Font("Arial", 10f);
             this.numericUpDown_cellnum.Location = new System.Drawing.Point(324, 120);
-            int[] bits11 = new int[]
+            this.numericUpDown_cellnum.Maximum = new decimal(new int[]
             {
                 50,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_cellnum.Maximum = new decimal(bits11);
-            int[] bits12 = new int[]
+            });
+            this.numericUpDown_cellnum.Minimum = new decimal(new int[]
             {
                 1,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_cellnum.Minimum = new decimal(bits12);
+            });
             this.numericUpDown_cellnum.Name = "numericUpDown_cellnum";
             this.numericUpDown_cellnum.Size = new Size(99, 23);
             this.numericUpDown_cellnum.TabIndex = 2;
-            int[] bits13 = new int[]
+            this.numericUpDown_cellnum.Value = new decimal(new int[]
             {
                 12,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_cellnum.Value = new decimal(bits13);
+            });
             this.numericUpDown_cellnum.Validated += new EventHandler(this.numericUpDown_setId_Validated);
             this.numericUpDown_channel.BackColor = Color.White;
             this.numericUpDown_channel.BorderStyle = BorderStyle.FixedSingle;
             this.numericUpDown_channel.Font = new Font("Arial", 10f);
             this.numericUpDown_channel.Location = new System.Drawing.Point(324, 168);
-            int[] bits14 = new int[]
+            this.numericUpDown_channel.Maximum = new decimal(new int[]
             {
                 7,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_channel.Maximum = new decimal(bits14);
+            });
             this.numericUpDown_channel.Name = "numericUpDown_channel";
             this.numericUpDown_channel.Size = new Size(99, 23);
             this.numericUpDown_channel.TabIndex = 5;
-            int[] bits15 = new int[]
+            this.numericUpDown_channel.Value = new decimal(new int[]
             {
                 7,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_channel.Value = new decimal(bits15);
+            });
             this.numericUpDown_channel.Validated += new EventHandler(this.numericUpDown_setId_Validated);
             this.label_helpT.BackColor = SystemColors.Control;
             this.label_helpT.Font = new Font("Arial", 9f, FontStyle.Underline, GraphicsUnit.Point, 0);
@@ -573,33 +558,30 @@ namespace IntegratedMonitor
             this.numericUpDown_setId.BorderStyle = BorderStyle.FixedSingle;
             this.numericUpDown_setId.Font = new Font("Arial", 10f);
             this.numericUpDown_setId.Location = new System.Drawing.Point(324, 96);
-            int[] bits16 = new int[]
+            this.numericUpDown_setId.Maximum = new decimal(new int[]
             {
                 999,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_setId.Maximum = new decimal(bits16);
-            int[] bits17 = new int[]
+            });
+            this.numericUpDown_setId.Minimum = new decimal(new int[]
             {
                 1,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_setId.Minimum = new decimal(bits17);
+            });
             this.numericUpDown_setId.Name = "numericUpDown_setId";
             this.numericUpDown_setId.Size = new Size(99, 23);
             this.numericUpDown_setId.TabIndex = 1;
-            int[] bits18 = new int[]
+            this.numericUpDown_setId.Value = new decimal(new int[]
             {
                 21,
                 0,
                 0,
                 0
-            };
-            this.numericUpDown_setId.Value = new decimal(bits18);
+            });
             this.numericUpDown_setId.Validated += new EventHandler(this.numericUpDown_setId_Validated);
             this.button_start.BackColor = Color.White;
             this.button_start.FlatStyle = FlatStyle.Flat;

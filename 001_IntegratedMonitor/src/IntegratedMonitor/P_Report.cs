@@ -22,7 +22,7 @@ namespace IntegratedMonitor
         /// Fills the MCS report. printInfo14 and printTitleInfo14 need indices 0 to 13, and
         /// printInfo14[8] is the rated Ah used for every row's percentage.
         /// </summary>
-        public P_Report(McsPanel object1, Image bmp, System.Data.DataTable dt12x6, string[] printInfo14, string[] printTitleInfo14,string logoUrl=null)
+        public P_Report(McsPanel caller, Image bmp, System.Data.DataTable dt12x6, string[] printInfo14, string[] printTitleInfo14,string logoUrl=null)
         {
             InitializeComponent();
             // This replaces the culture for the whole UI thread, and it stays in effect after the
@@ -151,7 +151,7 @@ namespace IntegratedMonitor
         /// Fills the BMS table report. dtColor and sumTable are indexed by the same row numbers as
         /// dt.
         /// </summary>
-        public P_Report(BmsMonitorControl object1, DataTable dt, string[] printInfo14, DataTable dtColor, string[] printTitleInfo14, DataTable sumTable,string logoUrl)
+        public P_Report(BmsMonitorControl caller, DataTable dt, string[] printInfo14, DataTable dtColor, string[] printTitleInfo14, DataTable sumTable,string logoUrl)
         {
             InitializeComponent();
             this.DataTable1BindingSource.DataMember = "BMS_BIGMX";
@@ -262,7 +262,7 @@ namespace IntegratedMonitor
         /// Fills the BMS chart report. printInfo4 holds cell number, max volt, min volt and time at
         /// indices 0 to 3.
         /// </summary>
-        public P_Report(BmsMonitorControl object1, Image bmp, string[] printInfo14, string[] printInfo4, string[] printTitleInfo14,string logoUrl)
+        public P_Report(BmsMonitorControl caller, Image bmp, string[] printInfo14, string[] printInfo4, string[] printTitleInfo14,string logoUrl)
         {
             InitializeComponent();
             this.DataTable1BindingSource.DataMember = "BMS_BIGMX";

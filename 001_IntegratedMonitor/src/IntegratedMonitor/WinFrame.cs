@@ -665,8 +665,8 @@ namespace IntegratedMonitor
         public String GetCheckSum(String str)
         {
             String checkSum = null;
-            String a = str.Trim().ToString();
-            char[] chars = a.ToCharArray();
+            String trimmed = str.Trim().ToString();
+            char[] chars = trimmed.ToCharArray();
             int bcctmp = 0;
 
             for (int k = 0; k < chars.Length; k++)

@@ -418,7 +418,7 @@ namespace LanroRel
                 {
                     // Clone copies only the schema, with no rows. The columns are switched to
                     // String before the rows are imported, so every value is stored as text.
-                    DataTable dt = ((DataTable)DtWithTableName[i]).Clone();
+                    DataTable dt = DtWithTableName[i].Clone();
                     for (int g = 0; g < dt.Columns.Count; g++)
                     {
                         dt.Columns[g].DataType = typeof(System.String);
@@ -435,9 +435,9 @@ namespace LanroRel
                         dt.Rows.Add(Dr);
 
                     }
-                    for (int j = 0; j < ((DataTable)DtWithTableName[i]).Rows.Count; j++)
+                    for (int j = 0; j < DtWithTableName[i].Rows.Count; j++)
                     {
-                        dt.ImportRow(((DataTable)DtWithTableName[i]).Rows[j]);
+                        dt.ImportRow(DtWithTableName[i].Rows[j]);
                     }
 
                     String TableName = dt.TableName;
