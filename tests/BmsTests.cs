@@ -41,13 +41,13 @@ public class BmsTests
         info.Columns.Add("A"); info.Columns.Add("B");
         info.Rows.Add("1", "first memo");
         string path = Path.Combine(dir, "20240102_030405_B_" + cells + (memo ? "" : "_nomemo") + ".xls");
-        new ElteRio().SaveExcelCore(new object[] { path, memo ? new[] { t, info } : new[] { t }, true, false });
+        new ExcelClass().SaveExcelCore(new object[] { path, memo ? new[] { t, info } : new[] { t }, true, false });
         return path;
     }
 
     static bool Saved(string path)
     {
-        try { return new ElteRio().ExistsSheet(path, "Info1"); } catch { return false; }
+        try { return new ExcelClass().ExistsSheet(path, "Info1"); } catch { return false; }
     }
 
     static WinFrame LogWindow(string file, string file2 = null)
@@ -208,7 +208,7 @@ public class BmsTests
         legacy.Rows.Add("1", "2,05", "2,01", "1,97");
         legacy.Rows.Add("2", "2,04", "2,00", "1,85");
         string path = Path.Combine(dir, "legacy.xls");
-        new ElteRio().SaveExcelCore(new object[] { path, new[] { legacy }, true, false });
+        new ExcelClass().SaveExcelCore(new object[] { path, new[] { legacy }, true, false });
         w = LogWindow(path);
         Assert.Equal(new[] { "00:00", "00:03", "00:06" }, Enumerable.Range(0, 3).Select(r => Head(Grid(w.bms), r)));
         Assert.Equal(new[] { "1.97", "1.85", "3.82", "1.91" }, Cells(Grid(w.bms), 2));
@@ -221,7 +221,7 @@ public class BmsTests
         other.Columns.Add("A");
         other.Rows.Add("x");
         path = Path.Combine(dir, "other.xls");
-        new ElteRio().SaveExcelCore(new object[] { path, new[] { other }, true, false });
+        new ExcelClass().SaveExcelCore(new object[] { path, new[] { other }, true, false });
         w = new WinFrame(path, 0);
         w.Show();
         TestKit.PumpUntil(() => w.IsDisposed, 5);
@@ -230,7 +230,7 @@ public class BmsTests
         // A legacy sheet of two rows holds no time step.
         while (legacy.Rows.Count > 2) legacy.Rows.RemoveAt(2);
         path = Path.Combine(dir, "short.xls");
-        new ElteRio().SaveExcelCore(new object[] { path, new[] { legacy }, true, false });
+        new ExcelClass().SaveExcelCore(new object[] { path, new[] { legacy }, true, false });
         w = new WinFrame(path, 0);
         w.Show();
         TestKit.PumpUntil(() => w.IsDisposed, 5);
@@ -368,7 +368,7 @@ public class BmsTests
         Row(b, 180, 1.9, 1.9);
         TestKit.PumpUntil(() => Saved(path), 10);
         Assert.Equal("BMS has been terminated", Msg(b.msgBox));
-        Assert.Equal(new[] { "2.10/1.80//", "00:00", "00:01", "00:03", "00:03" }, new ElteRio().ReadDataTable(path, false, "Rawdata3").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        Assert.Equal(new[] { "2.10/1.80//", "00:00", "00:01", "00:03", "00:03" }, new ExcelClass().ReadDataTable(path, false, "Rawdata3").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         Close(f);
     }
 

@@ -80,7 +80,7 @@ public static class TestKit
     public static object Call(object o, string name, params object[] args) =>
         o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
 
-    public const string ReceiverPath = "standin-hid#vid_0451#pid_0051#IR-SIM-0001", ReceiverSerial = "IR-SIM-0001";
+    public const string ReceiverPath = UsbLibrary.StandInReceiver.DevicePath, ReceiverSerial = UsbLibrary.StandInReceiver.SerialNumber;
 
     /// <summary>The live window of the stand-in receiver, as the hub's child process opens it, shown and settled.</summary>
     public static IntegratedMonitor.WinFrame LiveFrame()

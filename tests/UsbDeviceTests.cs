@@ -17,7 +17,7 @@ public class UsbDeviceTests
         var wire = new BlockingCollection<string>();
         using (var usb = new UsbHidPort(null))
         {
-            usb.ConnectDevice(UsbHidPort.FindDevices(0x451, 0x51).Keys.First());
+            usb.ConnectDevice(UsbHidPort.FindDevices(StandInReceiver.VendorId, StandInReceiver.ProductId).Keys.First());
             usb.SpecifiedDevice.DataSend += (s, e) => wire.Add(Encoding.ASCII.GetString(e.data));
             var mcs = new McsDevice(usb);
             var bms = new BmsDevice(usb);

@@ -1,5 +1,5 @@
 // Stand-in for the System.Data.OleDb types with the Microsoft ACE Excel provider (Windows only),
-// as LanroRel/ElteRio.cs calls them. It reads and writes real workbooks with NPOI: "Excel 8.0" is the
+// as LanroRel/ExcelClass.cs calls them. It reads and writes real workbooks with NPOI: "Excel 8.0" is the
 // .xls format (HSSF) only; "Excel 12.0 Xml" reads either and creates .xlsx (XSSF).
 using System.Collections.Generic;
 using System.Data.Common;
@@ -68,7 +68,7 @@ namespace System.Data.OleDb
             return s;
         }
 
-        // Runs the statements ElteRio sends; values come from the parameters in order.
+        // Runs the statements ExcelClass sends; values come from the parameters in order.
         internal int Execute(string sql, List<object> values)
         {
             Match m = Regex.Match(sql, @"^\s*CREATE\s+TABLE\s+\[?([^\[\]\(]+?)\]?\s*\((.*)\)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);

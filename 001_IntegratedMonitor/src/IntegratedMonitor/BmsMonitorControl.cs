@@ -42,7 +42,7 @@ namespace IntegratedMonitor
 
         public P_BmsStarter bmsStarter;
         iniClass inicls = new iniClass();
-        ElteRio LiAsExcel = new ElteRio();
+        ExcelClass LiAsExcel = new ExcelClass();
         public RealTimerClass BMSthTimer = new RealTimerClass();
 
         public bool isSync;

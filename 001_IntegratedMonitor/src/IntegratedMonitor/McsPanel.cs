@@ -67,7 +67,7 @@ namespace IntegratedMonitor
         P_McsConnecter mcsConnecter;
         public P_MsgBox msgBox;
         private IniManager.iniClass inicls = new IniManager.iniClass();
-        private LanroRel.ElteRio liasExcel = new LanroRel.ElteRio();
+        private LanroRel.ExcelClass liasExcel = new LanroRel.ExcelClass();
         public IntegRecvForUsb.McsDevice McsDev;
         private SoundPlayer player = new SoundPlayer();
         private Bitmap bmp1;

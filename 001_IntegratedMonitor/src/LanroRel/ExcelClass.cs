@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace LanroRel
 {
-    public class ElteRio
+    public class ExcelClass
     {
         /// <summary>
         /// The placeholders are {0} for the file path, {1} for HDR YES/NO and {2} for IMEX.

@@ -5,7 +5,7 @@ using System.Linq;
 using LanroRel;
 using Xunit;
 
-public class ElteRioTests
+public class ExcelClassTests
 {
     private static string NewPath(string ext)
     {
@@ -27,16 +27,16 @@ public class ElteRioTests
         File.WriteAllText(file, "old");
         DataTable raw = Table("Rawdata3", new[] { "2.00/1.60/A1/3", "1", "2" }, new[] { "00:01:30", "1.95", "1.90" }, new[] { "00:03:00", "1.94", "" });
         DataTable info = Table("Info1", new[] { "1", "memo one" }, new[] { "2", "memo two" });
-        ElteRio er = new ElteRio();
-        er.SaveExcelCore(new object[] { file, new[] { raw, info }, true, false });
+        ExcelClass excel = new ExcelClass();
+        excel.SaveExcelCore(new object[] { file, new[] { raw, info }, true, false });
 
-        Assert.True(er.ExistsSheet(file, "Rawdata3"));
-        Assert.True(er.ExistsSheet(file, "Info1"));
-        Assert.False(er.ExistsSheet(file, "Rawdata"));
-        Assert.Null(er.ReadDataTable(file, false, "Rawdata"));
+        Assert.True(excel.ExistsSheet(file, "Rawdata3"));
+        Assert.True(excel.ExistsSheet(file, "Info1"));
+        Assert.False(excel.ExistsSheet(file, "Rawdata"));
+        Assert.Null(excel.ReadDataTable(file, false, "Rawdata"));
         foreach (DataTable src in new[] { raw, info })
         {
-            DataTable back = er.ReadDataTable(file, false, src.TableName);
+            DataTable back = excel.ReadDataTable(file, false, src.TableName);
             Assert.Equal(src.Columns.Count, back.Columns.Count);
             Assert.Equal(src.Rows.Count, back.Rows.Count);
             Assert.Equal("F1", back.Columns[0].ColumnName);
@@ -53,13 +53,13 @@ public class ElteRioTests
         foreach (string ext in new[] { ".xls", ".xlsx" })
         {
             string file = NewPath(ext);
-            ElteRio er = new ElteRio();
-            Assert.False(er.UpdateExcel_Cell(file, "Info1", "B2", "x"));
-            er.SaveExcelCore(new object[] { file, new[] { Table("Info1", new[] { "1", "a" }, new[] { "2", "b" }) }, true, false });
-            Assert.Equal(ext == ".xls" ? 0 : 1, er.ExcelFileType(file));
-            Assert.True(er.UpdateExcel_Cell(file, "Info1", "B2", "changed"));
-            Assert.True(er.UpdateExcel_Table(file, "Info1", "A3", Table("Info1", new[] { "3", "z" })));
-            DataTable back = er.ReadDataTable(file, false, "Info1");
+            ExcelClass excel = new ExcelClass();
+            Assert.False(excel.UpdateExcel_Cell(file, "Info1", "B2", "x"));
+            excel.SaveExcelCore(new object[] { file, new[] { Table("Info1", new[] { "1", "a" }, new[] { "2", "b" }) }, true, false });
+            Assert.Equal(ext == ".xls" ? 0 : 1, excel.ExcelFileType(file));
+            Assert.True(excel.UpdateExcel_Cell(file, "Info1", "B2", "changed"));
+            Assert.True(excel.UpdateExcel_Table(file, "Info1", "A3", Table("Info1", new[] { "3", "z" })));
+            DataTable back = excel.ReadDataTable(file, false, "Info1");
             Assert.Equal("changed", back.Rows[1][1]);
             Assert.Equal("a", back.Rows[0][1]);
             Assert.Equal("2", back.Rows[1][0]);
@@ -71,14 +71,14 @@ public class ElteRioTests
     [Fact]
     public void AppendedCsvRowsLeaveTheTableOnlyOnceWritten()
     {
-        ElteRio er = new ElteRio();
+        ExcelClass excel = new ExcelClass();
         DataTable t = Table("log", new[] { "1", "a" }, new[] { "2", "b" });
         string dir = NewPath(""), csv = Path.Combine(dir, "log.csv");
-        er.SaveCsv_append(t, csv);   // no such folder: the rows stay for the next append
+        excel.SaveCsv_append(t, csv);   // no such folder: the rows stay for the next append
         System.Threading.Thread.Sleep(300);
         Assert.Equal(2, t.Rows.Count);
         Directory.CreateDirectory(dir);
-        er.SaveCsv_append(t, csv);
+        excel.SaveCsv_append(t, csv);
         t.Rows.Add("3", "c");
         System.Threading.Thread.Sleep(300);
         Assert.Equal("1,a" + Environment.NewLine + "2,b" + Environment.NewLine, File.ReadAllText(csv));
@@ -90,13 +90,13 @@ public class ElteRioTests
     public void ExcelFileTypeByHeader()
     {
         string xls = NewPath(".xls"), txt = NewPath(".txt");
-        ElteRio er = new ElteRio();
-        er.SaveExcelCore(new object[] { xls, new[] { Table("Info1", new[] { "1", "a" }) }, true, false });
+        ExcelClass excel = new ExcelClass();
+        excel.SaveExcelCore(new object[] { xls, new[] { Table("Info1", new[] { "1", "a" }) }, true, false });
         File.WriteAllText(txt, "time,volt\n");
-        Assert.Equal(0, er.ExcelFileType(xls));
-        Assert.Equal(-1, er.ExcelFileType(txt));
-        Assert.Equal(-2, er.ExcelFileType(NewPath(".xls")));
-        Assert.Throws<Exception>(() => er.ReadDataTable(txt, false, "Info1"));
+        Assert.Equal(0, excel.ExcelFileType(xls));
+        Assert.Equal(-1, excel.ExcelFileType(txt));
+        Assert.Equal(-2, excel.ExcelFileType(NewPath(".xls")));
+        Assert.Throws<Exception>(() => excel.ReadDataTable(txt, false, "Info1"));
         File.Delete(xls);
         File.Delete(txt);
     }
@@ -104,12 +104,12 @@ public class ElteRioTests
     [Fact]
     public void ExcelColumnNumbering()
     {
-        ElteRio er = new ElteRio();
-        Assert.Equal("A", er.ExcelColumnFromNumber(1));
-        Assert.Equal("Z", er.ExcelColumnFromNumber(26));
-        Assert.Equal("AB", er.ExcelColumnFromNumber(28));
-        Assert.Equal("", er.ExcelColumnFromNumber(0));
-        Assert.Equal(28, er.NumberFromExcelColumn("ab"));
-        Assert.Equal(703, er.NumberFromExcelColumn("AAA"));
+        ExcelClass excel = new ExcelClass();
+        Assert.Equal("A", excel.ExcelColumnFromNumber(1));
+        Assert.Equal("Z", excel.ExcelColumnFromNumber(26));
+        Assert.Equal("AB", excel.ExcelColumnFromNumber(28));
+        Assert.Equal("", excel.ExcelColumnFromNumber(0));
+        Assert.Equal(28, excel.NumberFromExcelColumn("ab"));
+        Assert.Equal(703, excel.NumberFromExcelColumn("AAA"));
     }
 }

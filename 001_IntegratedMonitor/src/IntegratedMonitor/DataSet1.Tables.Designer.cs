@@ -1,4 +1,4 @@
-// Second half of the typed DataSet in DataSet1.Designer.cs (same generated style): the DataSet's
+// The rest of the typed DataSet in DataSet1.Designer.cs (same generated style): the DataSet's
 // constructor and tables, the rest of BMS_BIGMX and the MCS_CHART table P_Report fills.
 #pragma warning disable 1591
 namespace IntegratedMonitor {
