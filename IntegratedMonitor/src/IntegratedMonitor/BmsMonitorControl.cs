@@ -222,7 +222,7 @@ namespace IntegratedMonitor
             bmsStarter.Hidden += new MethodInvoker(enableControl);
             bmsStarter._success += new MethodInvoker(bmsStarter__success);
             bmsStarter._reSetting += new P_BmsStarter.Int2Float2MethodInvoker(bmsStarter__reSetting);
-            bmsStarter._timeOut += new MethodInvoker(bmsConnecter__timeOut);
+            bmsStarter._timeOut += new MethodInvoker(bmsStarter__timeOut);
             bmsStarter.Failed += new MethodInvoker(bmsStarter__fail);
             bmsStarter.Stopped += new MethodInvoker(bmsStarter__stopMsg);
             bmsStarter._startClick += new P_BmsStarter.Int2Dou2MethodInvoker(bmsStarter__startClick);
@@ -434,7 +434,7 @@ namespace IntegratedMonitor
             button_clearMemo.Enabled = true;
         }
 
-        private void bmsConnecter__timeOut()
+        private void bmsStarter__timeOut()
         {
             msgBox.ShowMsgBox("This receiver has been aborted. Replug-in USB cable"
                 + " and reopen the window.", true);

@@ -110,8 +110,8 @@ namespace IntegratedMonitor
             // Counts every process with this name, including the current one, so fewer than two
             // means no other copy is running. Under mono every program's process is named "mono",
             // so the main instance also holds a lock on a file in its setup folder.
-            System.Diagnostics.Process[] processNames = System.Diagnostics.Process.GetProcessesByName("IntegratedMonitor");
-            if (processNames.Length < 2 && lockMainInstance())
+            System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName("IntegratedMonitor");
+            if (processes.Length < 2 && lockMainInstance())
             {
                 return true;
             }
